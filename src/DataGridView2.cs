@@ -1,0 +1,69 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+namespace IXLAZO
+{
+    internal class DataGridView2 : DataGridView
+    {
+        public DataGridView2()
+        {
+            this.RowHeadersWidth = 48;
+            ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
+            toolStripMenuItem.Text = "复制(&C)";
+            toolStripMenuItem.Click += new EventHandler(this.复制ToolStripMenuItem_Click);
+            ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem();
+            toolStripMenuItem2.Text = "导出(&O)";
+            toolStripMenuItem2.Click += new EventHandler(this.导出ToolStripMenuItem_Click);
+            // An existing menu is kept and the two items are appended to it.
+            if (base.ContextMenuStrip == null)
+            {
+                ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
+                contextMenuStrip.Items.Add(toolStripMenuItem);
+                contextMenuStrip.Items.Add(toolStripMenuItem2);
+                base.ContextMenuStrip = contextMenuStrip;
+            }
+            else
+            {
+                base.ContextMenuStrip.Items.Add(toolStripMenuItem);
+                base.ContextMenuStrip.Items.Add(toolStripMenuItem2);
+            }
+        }
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            // Base painting runs first so the number is drawn on top of the header.
+            base.OnRowPostPaint(e);
+            using (SolidBrush solidBrush = new SolidBrush(Color.Black))
+            {
+                string s = e.RowIndex.ToString();
+                // RowIndex is zero-based, so the header shows it plus one: row 0 reads "1".
+                int num = Convert.ToInt32(s) + 1;
+                string s2 = num.ToString();
+                e.Graphics.DrawString(s2, e.InheritedRowStyle.Font, solidBrush, (float)(e.RowBounds.Location.X + 2), (float)(e.RowBounds.Location.Y + 5));
+            }
+        }
+        private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Nothing is copied without a selected cell.
+            if (base.GetCellCount(DataGridViewElementStates.Selected) > 0)
+            {
+                try
+                {
+                    // ExternalException is raised when the clipboard cannot be opened, for example
+                    // while another process holds it; the copy is then dropped silently.
+                    Clipboard.SetDataObject(base.GetClipboardContent());
+                }
+                catch (ExternalException)
+                {
+                }
+            }
+        }
+        private void 导出ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            IxlaZo.Class.Excel excel = new IxlaZo.Class.Excel();
+            // The cast requires DataSource to be a DataTable; a DataView or BindingSource here
+            // throws InvalidCastException.
+            excel.SaveAsExcel((System.Data.DataTable)base.DataSource, "数据", "");
+        }
+    }
+}

@@ -1,0 +1,256 @@
+#pragma warning disable 1591
+
+namespace IxlaZo.Service {
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// Lock-free add or remove for one event field. Delegates are immutable, so each pass
+        /// builds a new combined delegate and publishes it only if the field still holds the
+        /// instance read at the start of the pass. If another thread swapped the field in between,
+        /// the loop retries from that thread's result, so concurrent subscribers are never lost.
+        /// </summary>
+        private static void ChangeHandler<T>(ref T handler, T value, bool subscribe) where T : class {
+            T current = handler;
+            T previous;
+            do {
+                previous = current;
+                // T is limited only to class, so the casts go through object. A non-delegate T
+                // throws InvalidCastException here once the field is non-null. Combine with a null
+                // field yields value alone. Removing the last handler yields null, and removing an
+                // unsubscribed handler leaves the list unchanged.
+                System.Delegate changed = subscribe
+                    ? System.Delegate.Combine((System.Delegate)(object)previous, (System.Delegate)(object)value)
+                    : System.Delegate.Remove((System.Delegate)(object)previous, (System.Delegate)(object)value);
+                // CompareExchange returns what the field held before the call. A result equal to
+                // previous means this write landed.
+                current = System.Threading.Interlocked.CompareExchange(ref handler, (T)(object)changed, previous);
+            } while (current != previous);
+        }
+        
+        /// <remarks/>
+        public event query_cbcuprecldCompletedEventHandler query_cbcuprecldCompleted {
+            // Each event owns a distinct field. Pointing two events at the same field would merge
+            // their subscriber lists.
+            add { ChangeHandler(ref this.dg, value, true); }
+            remove { ChangeHandler(ref this.dg, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_cjh_configCompletedEventHandler query_cjh_configCompleted {
+            add { ChangeHandler(ref this.dh, value, true); }
+            remove { ChangeHandler(ref this.dh, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_cbcuPFileInfoCompletedEventHandler query_cbcuPFileInfoCompleted {
+            add { ChangeHandler(ref this.di, value, true); }
+            remove { ChangeHandler(ref this.di, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_PFileInfo_fdjhCompletedEventHandler query_PFileInfo_fdjhCompleted {
+            add { ChangeHandler(ref this.dj, value, true); }
+            remove { ChangeHandler(ref this.dj, value, false); }
+        }
+        
+        /// <remarks/>
+        public event InsertUpdate_dangan2CompletedEventHandler InsertUpdate_dangan2Completed {
+            add { ChangeHandler(ref this.dk, value, true); }
+            remove { ChangeHandler(ref this.dk, value, false); }
+        }
+        
+        /// <remarks/>
+        public event GetShouQuanFileCompletedEventHandler GetShouQuanFileCompleted {
+            add { ChangeHandler(ref this.dl, value, true); }
+            remove { ChangeHandler(ref this.dl, value, false); }
+        }
+        
+        /// <remarks/>
+        public event GetShouQuanFile2CompletedEventHandler GetShouQuanFile2Completed {
+            add { ChangeHandler(ref this.dm, value, true); }
+            remove { ChangeHandler(ref this.dm, value, false); }
+        }
+        
+        /// <remarks/>
+        public event UPdateCertDataBJCompletedEventHandler UPdateCertDataBJCompleted {
+            add { ChangeHandler(ref this.dn, value, true); }
+            remove { ChangeHandler(ref this.dn, value, false); }
+        }
+        
+        /// <remarks/>
+        public event GetPackPFileCompletedEventHandler GetPackPFileCompleted {
+            add { ChangeHandler(ref this.dp, value, true); }
+            remove { ChangeHandler(ref this.dp, value, false); }
+        }
+        
+        /// <remarks/>
+        public event UploadSetupFileCompletedEventHandler UploadSetupFileCompleted {
+            add { ChangeHandler(ref this.dq, value, true); }
+            remove { ChangeHandler(ref this.dq, value, false); }
+        }
+        
+        /// <remarks/>
+        public event oplog_insert_newCompletedEventHandler oplog_insert_newCompleted {
+            add { ChangeHandler(ref this.du, value, true); }
+            remove { ChangeHandler(ref this.du, value, false); }
+        }
+        
+        /// <remarks/>
+        public event UpdateInsert_CRPFileCompletedEventHandler UpdateInsert_CRPFileCompleted {
+            add { ChangeHandler(ref this.dw, value, true); }
+            remove { ChangeHandler(ref this.dw, value, false); }
+        }
+        
+        /// <remarks/>
+        public event ZhangqiuUpdateInsert_CRPFileCompletedEventHandler ZhangqiuUpdateInsert_CRPFileCompleted {
+            add { ChangeHandler(ref this.dx, value, true); }
+            remove { ChangeHandler(ref this.dx, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_PfileAndOrdernoCompletedEventHandler query_PfileAndOrdernoCompleted {
+            add { ChangeHandler(ref this.dy, value, true); }
+            remove { ChangeHandler(ref this.dy, value, false); }
+        }
+        
+        /// <remarks/>
+        public event CBFileCompletedEventHandler CBFileCompleted {
+            add { ChangeHandler(ref this.dz, value, true); }
+            remove { ChangeHandler(ref this.dz, value, false); }
+        }
+        
+        /// <remarks/>
+        public event CBFileNewCompletedEventHandler CBFileNewCompleted {
+            add { ChangeHandler(ref this.ea, value, true); }
+            remove { ChangeHandler(ref this.ea, value, false); }
+        }
+        
+        /// <remarks/>
+        public event upload_amtsoftCompletedEventHandler upload_amtsoftCompleted {
+            add { ChangeHandler(ref this.eb, value, true); }
+            remove { ChangeHandler(ref this.eb, value, false); }
+        }
+        
+        /// <remarks/>
+        public event insertUpdate_computerCompletedEventHandler insertUpdate_computerCompleted {
+            add { ChangeHandler(ref this.ec, value, true); }
+            remove { ChangeHandler(ref this.ec, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_car_infosCompletedEventHandler query_car_infosCompleted {
+            add { ChangeHandler(ref this.ed, value, true); }
+            remove { ChangeHandler(ref this.ed, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_gps_dataCompletedEventHandler query_gps_dataCompleted {
+            add { ChangeHandler(ref this.ee, value, true); }
+            remove { ChangeHandler(ref this.ee, value, false); }
+        }
+        
+        /// <remarks/>
+        public event query_gps_data_newCompletedEventHandler query_gps_data_newCompleted {
+            add { ChangeHandler(ref this.ef, value, true); }
+            remove { ChangeHandler(ref this.ef, value, false); }
+        }
+        
+        /// <remarks/>
+        public event get_all_infoPW08CompletedEventHandler get_all_infoPW08Completed {
+            add { ChangeHandler(ref this.eg, value, true); }
+            remove { ChangeHandler(ref this.eg, value, false); }
+        }
+        
+        /// <remarks/>
+        public event get_all_infovalues08CompletedEventHandler get_all_infovalues08Completed {
+            add { ChangeHandler(ref this.eh, value, true); }
+            remove { ChangeHandler(ref this.eh, value, false); }
+        }
+        
+        /// <remarks/>
+        public event insert_PFileFlashLogCompletedEventHandler insert_PFileFlashLogCompleted {
+            add { ChangeHandler(ref this.ei, value, true); }
+            remove { ChangeHandler(ref this.ei, value, false); }
+        }
+        
+        /// <remarks/>
+        public event insert_PreFlashCompletedEventHandler insert_PreFlashCompleted {
+            add { ChangeHandler(ref this.ej, value, true); }
+            remove { ChangeHandler(ref this.ej, value, false); }
+        }
+        
+        /// <remarks/>
+        public event insert_bcuvcu_configCompletedEventHandler insert_bcuvcu_configCompleted {
+            add { ChangeHandler(ref this.ek, value, true); }
+            remove { ChangeHandler(ref this.ek, value, false); }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetqrInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public ecuinfo GetqrInfo(string fdjh) {
+            // Invoke blocks until the response arrives and throws on a SOAP fault or transport
+            // error.
+            object[] results = this.Invoke("GetqrInfo", new object[] {
+                        fdjh});
+            // With the wrapped parameter style, the response's return value is the single element
+            // at index 0. A response without a value gives null.
+            return ((ecuinfo)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void GetqrInfoAsync(string fdjh) {
+            // Passes no user state, so handlers cannot tell overlapping calls apart by UserState.
+            this.GetqrInfoAsync(fdjh, null);
+        }
+        
+        /// <remarks/>
+        public void GetqrInfoAsync(string fdjh, object userState) {
+            // The callback delegate is created on the first asynchronous call and reused for every
+            // later one.
+            if ((this.GetqrInfoOperationCompleted == null)) {
+                this.GetqrInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetqrInfoOperationCompleted);
+            }
+            // The call returns before the request completes. The outcome arrives only through
+            // OnGetqrInfoOperationCompleted.
+            this.InvokeAsync("GetqrInfo", new object[] {
+                        fdjh}, this.GetqrInfoOperationCompleted, userState);
+        }
+        
+        /// <summary>
+        /// InvokeAsync posts this callback through the synchronization context captured at the
+        /// call, which is the UI thread when called from a Windows Forms thread. With no
+        /// subscriber, the result and any error or cancellation are dropped silently.
+        /// </summary>
+        private void OnGetqrInfoOperationCompleted(object arg) {
+            if ((this.bj != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                // Results, Error, Cancelled and UserState are passed through unchanged. Reading
+                // the result from the event args throws if the call failed or was cancelled.
+                this.bj(this, new GetqrInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getbxkinfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public Bxk getbxkinfo(string bxkid) {
+            object[] results = this.Invoke("getbxkinfo", new object[] {
+                        bxkid});
+            // A response without a value gives null rather than an empty Bxk.
+            return ((Bxk)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void getbxkinfoAsync(string bxkid) {
+            this.getbxkinfoAsync(bxkid, null);
+        }
+    }
+}
+
+#pragma warning restore 1591
