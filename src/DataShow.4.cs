@@ -11,7 +11,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using ZedGraph;
 using IxlaZo.Class;
-using Decode;
 using IxlaZo.IM;
 using IXLAZO;
 
@@ -255,10 +254,10 @@ namespace IxlaZo
 
                             // Writes the engine type, then reads back the vehicle configuration
                             // for the same folder. Any failure in either step is ignored.
-                            fw.update_allinfo(str, Comm.Suanfa(2357), 2357);
+                            fw.update_allinfo(str, Comm3.Suanfa(2357), 2357);
 
                             str = "select peizhi from t_file_cm where folder='" + fi.Name.Replace(fi.Extension, "").Replace("'", "''") + "'";
-                            DataTable dt_peizhi = fw.get_all_info(str, "tab", Comm.Suanfa(345), 345).Tables[0];
+                            DataTable dt_peizhi = fw.get_all_info(str, "tab", Comm3.Suanfa(345), 345).Tables[0];
                             if (dt_peizhi.Rows.Count > 0)
                             {
                                 tb_zcpz.Text = dt_peizhi.Rows[0][0].ToString();

@@ -639,13 +639,13 @@ namespace IxlaZo
                     try
                     {
                         delstr = "delete from t_File_CM where folder='" + SqlEscape(Curr_FileID) + "'";
-                        fw.update_allinfo(delstr, Comm.Suanfa(992), 992);
+                        fw.update_allinfo(delstr, Comm3.Suanfa(992), 992);
 
                         delstr = "delete from t_fdb_up5m where folder='" + SqlEscape(Curr_FileID) + "'";
-                        fw.update_allinfo(delstr, Comm.Suanfa(992), 992);
+                        fw.update_allinfo(delstr, Comm3.Suanfa(992), 992);
 
                         delstr = "delete from t_fdb where folder='" + SqlEscape(Curr_FileID) + "'";
-                        fw.update_allinfo(delstr, Comm.Suanfa(992), 992);
+                        fw.update_allinfo(delstr, Comm3.Suanfa(992), 992);
                     }
                     catch (Exception ex)
                     {
@@ -681,16 +681,16 @@ namespace IxlaZo
                 // engine and frame number, then copy the vehicle configuration looked up by frame
                 // number when one exists.
                 string isfgsql = "update t_fdb set isfg=1,oper='CANFX',opdate=getdate() where folder='" + SqlEscape(InsertFilder) + "' and ver=1";
-                fw.update_allinfo(isfgsql, Comm.Suanfa(2357), 2357);
+                fw.update_allinfo(isfgsql, Comm3.Suanfa(2357), 2357);
 
                 string fdj = "update t_File_CM set fdj='" + SqlEscape(pro.FDJ) + "',cjh='" + SqlEscape(pro.CJH) + "' where folder='" + SqlEscape(InsertFilder) + "'";
-                fw.update_allinfo(fdj, Comm.Suanfa(2357), 2357);
+                fw.update_allinfo(fdj, Comm3.Suanfa(2357), 2357);
                 //更新整车配置
                 DataTable dt12 = fw3.get_all_infoPW10018("query_zhengche_Pz '" + SqlEscape(pro.CJH) + "'").Tables[0];
                 if (dt12.Rows.Count > 0)
                 {
                     string data1 = dt12.Rows[0][0].ToString();
-                    fw.update_allinfo("update t_file_CM set peizhi='" + SqlEscape(data1) + "' where folder='" + SqlEscape(InsertFilder) + "'", Comm.Suanfa(235), 235);
+                    fw.update_allinfo("update t_file_CM set peizhi='" + SqlEscape(data1) + "' where folder='" + SqlEscape(InsertFilder) + "'", Comm3.Suanfa(235), 235);
                 }
                 this.Invoke(uper, "完成", 100);
             }
@@ -755,7 +755,7 @@ namespace IxlaZo
                 if (Curr_FileID != null)
                 {
                     string updatesql = "update t_File_CM set bz='" + SqlEscape(textBox3.Text) + "' where  folder='" + SqlEscape(Curr_FileID) + "'";
-                    fw.update_allinfo(updatesql, Comm.Suanfa(992), 992);
+                    fw.update_allinfo(updatesql, Comm3.Suanfa(992), 992);
                     MessageBox.Show("更新成功", "CAN");
                 }
                 else

@@ -10,6 +10,7 @@ using System.IO;
 using System.Threading;
 using System.Web;
 using ICSharpCode.SharpZipLib.Zip;
+using IxlaZo.Class;
 
 namespace IxlaZo
 {
@@ -114,10 +115,10 @@ namespace IxlaZo
         Thread OpenFileThread;
 
         /// <summary>
-        /// Progress callback signature. It takes a 64-bit position and an integer value for the
+        /// Progress callback signature. It takes a status text and an integer value for the
         /// progress display.
         /// </summary>
-        delegate void UpdatePer(Int64 x, int pr);
+        delegate void UpdatePer(string x, int pr);
 
         UpdatePer uper;
 

@@ -1,6 +1,5 @@
 using System;
 
-using Word = Microsoft.Office.Interop.Word;
 
 namespace IxlaZo.Class
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace IxlaZo.Class
 {
     using ICSharpCode.SharpZipLib.Zip;
-    using ICSharpCode.SharpZipLib.Checksums;
+    using ICSharpCode.SharpZipLib.Checksum;
     using System.IO;
     using System.Management;
     public class ZipClass

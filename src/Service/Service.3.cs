@@ -10,30 +10,6 @@ namespace IxlaZo.Service {
     
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        /// <summary>
-        /// Lock-free add or remove for one event field. Delegates are immutable, so each pass
-        /// builds a new combined delegate and publishes it only if the field still holds the
-        /// instance read at the start of the pass. If another thread swapped the field in between,
-        /// the loop retries from that thread's result, so concurrent subscribers are never lost.
-        /// </summary>
-        private static void ChangeHandler<T>(ref T handler, T value, bool subscribe) where T : class {
-            T current = handler;
-            T previous;
-            do {
-                previous = current;
-                // T is limited only to class, so the casts go through object. A non-delegate T
-                // throws InvalidCastException here once the field is non-null. Combine with a null
-                // field yields value alone. Removing the last handler yields null, and removing an
-                // unsubscribed handler leaves the list unchanged.
-                System.Delegate changed = subscribe
-                    ? System.Delegate.Combine((System.Delegate)(object)previous, (System.Delegate)(object)value)
-                    : System.Delegate.Remove((System.Delegate)(object)previous, (System.Delegate)(object)value);
-                // CompareExchange returns what the field held before the call. A result equal to
-                // previous means this write landed.
-                current = System.Threading.Interlocked.CompareExchange(ref handler, (T)(object)changed, previous);
-            } while (current != previous);
-        }
-        
         /// <remarks/>
         public event query_cbcuprecldCompletedEventHandler query_cbcuprecldCompleted {
             // Each event owns a distinct field. Pointing two events at the same field would merge
@@ -229,11 +205,11 @@ namespace IxlaZo.Service {
         /// subscriber, the result and any error or cancellation are dropped silently.
         /// </summary>
         private void OnGetqrInfoOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.GetqrInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. Reading
                 // the result from the event args throws if the call failed or was cancelled.
-                this.bj(this, new GetqrInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetqrInfoCompleted(this, new GetqrInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
