@@ -612,7 +612,7 @@ namespace IxlaZo
                     lines = File.ReadAllLines(saveFloder + "tmpe.dat");
                     pro.OldData = new DataTable();
                     pro.OldData = Comm.CreateOldData(pro.OldData);
-                    for (int i = 2; i < lines.Length; i++)
+                    for (int i = 1; i < lines.Length; i++)
                     {
                         ls = lines[i].Split(Convert.ToChar(9));
                         DataRow dr = pro.OldData.NewRow();

@@ -459,7 +459,7 @@ namespace IxlaZo
             aa.MColorType = chartnew.MColorType;
             if (aa.ShowDialog() == DialogResult.OK)
             {
-                pro.Niuju_ZhuansuData_NDS = aa.Data;
+                pro.NiuJu_zhuansuData_NDS_NDT = aa.Data;
                 DrawPG("");
             }
         }
@@ -704,10 +704,13 @@ namespace IxlaZo
 
         private void upers(string s, int per)
         {
-            // A -1 progress value only shows the message. The tab control and toolbar stay
-            // disabled and the Pop dialog is not closed.
+            // A -1 progress value re-enables the tab control and toolbar, closes the Pop dialog
+            // and shows the message.
             if (per == -1)
             {
+                tabControl2.Enabled = true;
+                tool_1.Enabled = true;
+                pop.Close();
                 DialogResult dr = MessageBox.Show(s, "CAN");
                 return;
             }

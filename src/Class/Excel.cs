@@ -118,9 +118,8 @@ namespace IxlaZo.Class
                         else
                         {
                             // Convert.ToDateTime throws on DBNull or unparsable text, which aborts
-                            // the export part way with the file left open. "hh" is a 12-hour clock
-                            // with no AM/PM marker, so 14:05 is written as 02:05.
-                            strLine = strLine + (Convert.ToDateTime(dt.Rows[i][j])).ToString("yyyy/MM/dd hh:mm:ss") + Convert.ToChar(9);
+                            // the export part way with the file left open.
+                            strLine = strLine + (Convert.ToDateTime(dt.Rows[i][j])).ToString("yyyy/MM/dd HH:mm:ss") + Convert.ToChar(9);
                         }
                     }
                     objStreamWriter.WriteLine(strLine);
