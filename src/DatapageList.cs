@@ -1,0 +1,6 @@
+namespace IxlaZo
+{
+    class DatapageList
+    {
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxlaZo.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would, on a thread of their own: answers each
+    /// message box (noting its text), types the queued paths into file dialogs, and hands any
+    /// other dialog to the test.
+    /// </summary>
+    public sealed class Ui
+    {
+        public readonly List<string> Messages = new List<string>();
+        public readonly Queue<string> Files = new Queue<string>();
+        public Action<Form> Dialog;
+        readonly HashSet<Form> seen = new HashSet<Form>();
+
+        public static void Run(Action<Ui> body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                Ui ui = new Ui();
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => ui.Answer();
+                    timer.Start();
+                    try { body(ui); }
+                    catch (Exception e) { error = e; }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(4))) throw new TimeoutException("the window hangs");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Opens a project as Main does and waits until it is shown.</summary>
+        public DataShow Open(string can)
+        {
+            DataShow ds = new DataShow { OpenProjectFile = can };
+            ds.Show();
+            Until(() => ds.pro != null && ds.pro.OldData != null && Get<DataGridView>(ds, "dataGridView21").RowCount > 0);
+            return ds;
+        }
+
+        public void Until(Func<bool> done, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("waited in vain; messages: " + string.Join(" | ", Messages));
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        void Answer()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                string type = f.GetType().Name;
+                if (type == "MessageBoxForm")
+                {
+                    if (!seen.Add(f)) continue;
+                    Messages.Add(Get<string>(f, "msgbox_text"));
+                    MessageBoxButtons b = Get<MessageBoxButtons>(f, "msgbox_buttons");
+                    f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                }
+                else if (type == "DialogForm" && f.Visible)
+                {
+                    object dialog = Get<object>(f, "owner");
+                    if (!(dialog is FileDialog)) continue;
+                    if (Files.Count == 0) { f.DialogResult = DialogResult.Cancel; continue; }
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
+                    Get<Button>(dialog, "openSaveButton").PerformClick();
+                }
+                else if (f.Visible && Dialog != null && !(f is DataShow) && !(f is Pop) && seen.Add(f))
+                {
+                    Dialog(f);
+                }
+            }
+        }
+
+        /// <summary>A private field of the program's code or of the toolkit.</summary>
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method of the window, as its event would.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return m.Invoke(o, args);
+        }
+    }
+}
