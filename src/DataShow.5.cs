@@ -339,7 +339,7 @@ namespace IxlaZo
                                         chart.Width = this.picturePanel1.Width - 18;
                                         // ls_SignalID is set before GetValidSingle and DrawCharts
                                         // because both work from the selected signal.
-                                        ls_SignalID = listView1.SelectedItems[0].Name.Trim();
+                                        ls_SignalID = listView1.SelectedItems[0].SubItems[0].Name.Trim();
                                         GetValidSingle();
                                         this.picturePanel1.Image = chart.DrawCharts(ls_SignalID);
                                         this.picturePanel1.OnloadImage();

@@ -499,11 +499,15 @@ namespace IxlaZo
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
+            // 
             // splitContainer1.Panel1
+            // 
             this.splitContainer1.Panel1.Controls.Add(this.tabControl2);
+            // 
             // splitContainer1.Panel2
+            // 
             this.splitContainer1.Panel2.Controls.Add(this.tabControl1);
-            this.splitContainer1.Size = new System.Drawing.Size(1100, 695);
+            this.splitContainer1.Size = new System.Drawing.Size(1100, 635);
             this.splitContainer1.SplitterDistance = 560;
             // 
             // tabControl2
@@ -1203,10 +1207,14 @@ namespace IxlaZo
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer3.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer3.Name = "splitContainer3";
+            // 
             // splitContainer3.Panel1
+            // 
             this.splitContainer3.Panel1.Controls.Add(this.listView1);
             this.splitContainer3.Panel1.Controls.Add(this.panel1);
+            // 
             // splitContainer3.Panel2
+            // 
             this.splitContainer3.Panel2.Controls.Add(this.picturePanel1);
             this.splitContainer3.Panel2.Controls.Add(this.hScrollBar1);
             this.splitContainer3.Panel2.Controls.Add(this.toolStrip1);
@@ -1315,9 +1323,13 @@ namespace IxlaZo
             this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer6.Name = "splitContainer6";
             this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
             // splitContainer6.Panel1
+            // 
             this.splitContainer6.Panel1.Controls.Add(this.zd_zhuansu);
+            // 
             // splitContainer6.Panel2
+            // 
             this.splitContainer6.Panel2.Controls.Add(this.zgc_HSQ);
             this.splitContainer6.Size = new System.Drawing.Size(552, 640);
             this.splitContainer6.SplitterDistance = 318;
@@ -1354,9 +1366,13 @@ namespace IxlaZo
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
             // splitContainer2.Panel1
+            // 
             this.splitContainer2.Panel1.Controls.Add(this.splitContainer4);
+            // 
             // splitContainer2.Panel2
+            // 
             this.splitContainer2.Panel2.Controls.Add(this.splitContainer5);
             this.splitContainer2.Size = new System.Drawing.Size(552, 640);
             this.splitContainer2.SplitterDistance = 318;
@@ -1365,9 +1381,13 @@ namespace IxlaZo
             // 
             this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer4.Name = "splitContainer4";
+            // 
             // splitContainer4.Panel1
+            // 
             this.splitContainer4.Panel1.Controls.Add(this.zd_chesu);
+            // 
             // splitContainer4.Panel2
+            // 
             this.splitContainer4.Panel2.Controls.Add(this.zd_youmen);
             this.splitContainer4.Size = new System.Drawing.Size(552, 318);
             this.splitContainer4.SplitterDistance = 273;
@@ -1376,9 +1396,13 @@ namespace IxlaZo
             // 
             this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer5.Name = "splitContainer5";
+            // 
             // splitContainer5.Panel1
+            // 
             this.splitContainer5.Panel1.Controls.Add(this.zd_dangwei);
+            // 
             // splitContainer5.Panel2
+            // 
             this.splitContainer5.Panel2.Controls.Add(this.zd_shunshiyouhao);
             this.splitContainer5.Size = new System.Drawing.Size(552, 318);
             this.splitContainer5.SplitterDistance = 273;
@@ -1414,9 +1438,13 @@ namespace IxlaZo
             this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer7.Name = "splitContainer7";
             this.splitContainer7.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
             // splitContainer7.Panel1
+            // 
             this.splitContainer7.Panel1.Controls.Add(this.zd_jiasudu);
+            // 
             // splitContainer7.Panel2
+            // 
             this.splitContainer7.Panel2.Controls.Add(this.zd_huandangcishu);
             this.splitContainer7.Size = new System.Drawing.Size(552, 640);
             this.splitContainer7.SplitterDistance = 318;
@@ -1443,9 +1471,13 @@ namespace IxlaZo
             this.splitContainer9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer9.Name = "splitContainer9";
             this.splitContainer9.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
             // splitContainer9.Panel1
+            // 
             this.splitContainer9.Panel1.Controls.Add(this.zedGraphControl2);
+            // 
             // splitContainer9.Panel2
+            // 
             this.splitContainer9.Panel2.Controls.Add(this.zedGraphControl3);
             this.splitContainer9.Size = new System.Drawing.Size(552, 490);
             this.splitContainer9.SplitterDistance = 245;
@@ -1514,9 +1546,13 @@ namespace IxlaZo
             this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer8.Name = "splitContainer8";
             this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
             // splitContainer8.Panel1
+            // 
             this.splitContainer8.Panel1.Controls.Add(this.zgc_zhuansuyhZZT);
+            // 
             // splitContainer8.Panel2
+            // 
             this.splitContainer8.Panel2.Controls.Add(this.zgc_chesuyh_ZZT);
             this.splitContainer8.Size = new System.Drawing.Size(544, 614);
             this.splitContainer8.SplitterDistance = 305;
@@ -2114,7 +2150,7 @@ namespace IxlaZo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 720);
+            this.ClientSize = new System.Drawing.Size(1100, 660);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.tool_1);
             this.Name = "DataShow";

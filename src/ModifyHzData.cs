@@ -38,7 +38,7 @@ namespace IxlaZo
             dataGridView1.CellFormatting += new DataGridViewCellFormattingEventHandler(dataGridView1_CellFormatting);
             dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(dataGridView1_CellValueChanged);
             panel.Dock = DockStyle.Bottom;
-            panel.Height = 40;
+            panel.Size = new Size(790, 40);
             bt_ok.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             bt_ok.Location = new Point(610, 8);
             bt_ok.Size = new Size(75, 25);

@@ -48,7 +48,7 @@ namespace IxlaZo
             Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
             // The plot leaves room for the value labels on the left and the times below.
-            Rectangle plot = new Rectangle(50, 10, Math.Max(1, Width - 60), Math.Max(1, Height - 35));
+            Rectangle plot = new Rectangle(50, 10, Math.Max(1, Width - 80), Math.Max(1, Height - 35));
             Pen gridPen = new Pen(Color.Silver, 1);
             gridPen.DashPattern = dashValues;
             g.DrawRectangle(Pens.Gray, plot);

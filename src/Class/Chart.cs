@@ -61,7 +61,7 @@ namespace IxlaZo.Class
         /// <param name="count">当前值</param>
         /// <param name="maxcount">最大值</param>
         /// <returns></returns>
-        private Color GetColor(int count, int maxcount)
+        internal Color GetColor(int count, int maxcount)
         {
             Color co;
             // A zero maximum, or a count above the maximum, falls through to white. This covers an
