@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds everything, starts the web service stand-in on a fresh database, runs the tests under
-# Xvfb and stops the stand-in again.
+# Xvfb (arguments go to the xunit runner, e.g. -class NAME) and stops the stand-in again.
 set -eu
 cd "$(dirname "$0")"
 dotnet build IxlaZo.slnx -nologo -v q
@@ -12,7 +12,7 @@ trap 'kill $server 2>/dev/null' EXIT
 for i in $(seq 50); do curl -s -o /dev/null http://127.0.0.1:8731/ && break; sleep 0.2; done
 cd tests/IxlaZo.Tests/bin/Debug/net48
 set +e
-xvfb-run -a mono xunit.console.exe IxlaZo.Tests.dll -noshadow -parallel none -xml results.xml
+xvfb-run -a mono xunit.console.exe IxlaZo.Tests.dll -noshadow -parallel none -xml results.xml "$@"
 rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
