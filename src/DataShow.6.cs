@@ -518,7 +518,7 @@ namespace IxlaZo
                     // so a value already in the project is kept.
                     if (pro.ZhengChePeiZhi == "" || pro.ZhengChePeiZhi == null)
                     {
-                        pro.ZhengChePeiZhi = textBox3.Text + "。车牌号: " + tb_Cph.Text + " 车架号:" + tb_cjh.Text + " 运行时间:" + pro.BeginDateTime.ToString("yyyy/MM/dd hh:mm:ss") + "——" + pro.EndDateTime.ToString("yyyy/MM/dd hh:mm:ss");
+                        pro.ZhengChePeiZhi = textBox3.Text + "。车牌号: " + tb_Cph.Text + " 车架号:" + tb_cjh.Text + " 运行时间:" + pro.BeginDateTime.ToString("yyyy/MM/dd HH:mm:ss") + "——" + pro.EndDateTime.ToString("yyyy/MM/dd HH:mm:ss");
                     }
                     ls_cjh = tb_cjh.Text;
                     ls_mss = pro.ZhengChePeiZhi;
@@ -539,7 +539,7 @@ namespace IxlaZo
                 pro.FDJ = comboBox1.Text;
                 if (pro.ZhengChePeiZhi == "" || pro.ZhengChePeiZhi == null)
                 {
-                    pro.ZhengChePeiZhi = textBox3.Text + "。车牌号: " + tb_Cph.Text + " 车架号:" + tb_cjh.Text + " 运行时间:" + pro.BeginDateTime.ToString("yyyy/MM/dd hh:mm:ss") + "——" + pro.EndDateTime.ToString("yyyy/MM/dd hh:mm:ss");
+                    pro.ZhengChePeiZhi = textBox3.Text + "。车牌号: " + tb_Cph.Text + " 车架号:" + tb_cjh.Text + " 运行时间:" + pro.BeginDateTime.ToString("yyyy/MM/dd HH:mm:ss") + "——" + pro.EndDateTime.ToString("yyyy/MM/dd HH:mm:ss");
                 }
                 ls_cjh = tb_cjh.Text;
                 ls_mss = pro.ZhengChePeiZhi;
@@ -650,7 +650,7 @@ namespace IxlaZo
                     catch (Exception ex)
                     {
 
-                        MessageBox.Show(ex.Message,"");
+                        this.Invoke(uper, ex.Message, -1);
                         return;
                     }
                     int per = 0;
