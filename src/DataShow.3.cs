@@ -285,6 +285,7 @@ namespace IxlaZo
                 DataColumn items = new DataColumn(zs.ToString().Trim(), Type.GetType("System.Int32"));
                 ZhuanSu_ChesuCount.Columns.Add(items);
             }
+            ZhuanSu_ChesuCount.Columns.Add(new DataColumn("合计", Type.GetType("System.Int32")));
 
             for (i = 0; i < chesu.Count; i++)
             {
@@ -292,6 +293,7 @@ namespace IxlaZo
                 dr["车速"] = int.Parse(chesu[i].ToString());
                 ZhuanSu_ChesuCount.Rows.Add(dr);
             }
+            ZhuanSu_ChesuCount.Rows.Add(-1);
             foreach (DataGridViewRow dgvr in dataGridView21.Rows)
             {
                 foreach (DataRow dr in ZhuanSu_ChesuCount.Rows)
@@ -330,6 +332,7 @@ namespace IxlaZo
                 DataColumn items = new DataColumn(zs.ToString().Trim(), Type.GetType("System.Int32"));
                 niujuzhuansu.Columns.Add(items);
             }
+            niujuzhuansu.Columns.Add(new DataColumn("合计", Type.GetType("System.Int32")));
 
             for (i = 0; i < niuju.Count; i++)
             {
@@ -337,6 +340,7 @@ namespace IxlaZo
                 dr["扭矩"] = int.Parse(niuju[i].ToString());
                 niujuzhuansu.Rows.Add(dr);
             }
+            niujuzhuansu.Rows.Add(-1);
             foreach (DataGridViewRow dgvr in dataGridView21.Rows)
             {
                 foreach (DataRow dr in niujuzhuansu.Rows)
@@ -375,6 +379,7 @@ namespace IxlaZo
                 DataColumn items = new DataColumn(zs.ToString().Trim(), Type.GetType("System.Int32"));
                 ls_dt.Columns.Add(items);
             }
+            ls_dt.Columns.Add(new DataColumn("合计", Type.GetType("System.Int32")));
 
             for (i = 0; i < gonglv.Count; i++)
             {
@@ -382,6 +387,7 @@ namespace IxlaZo
                 dr[Yzb] = int.Parse(gonglv[i].ToString());
                 ls_dt.Rows.Add(dr);
             }
+            ls_dt.Rows.Add(-1);
             foreach (DataGridViewRow dgvr in dataGridView21.Rows)
             {
                 foreach (DataRow dr in ls_dt.Rows)

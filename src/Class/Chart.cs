@@ -384,12 +384,11 @@ namespace IxlaZo.Class
 
                     }
                     //得出总和
-                    for (int i = 0; i < dts.Rows.Count; i++)
+                    for (int i = 0; i < dts.Rows.Count - 1; i++)
                     {
                         ls_count = 0;
-                        // Row totals cover every row, including the bottom total row. This makes
-                        // its last cell the grand total, but only because the column loop below
-                        // has not yet overwritten the data cells of that row.
+                        // Row totals cover the data rows. The bottom total row gets its grand
+                        // total from the column loop below.
                         for (int j = 1; j < dts.Columns.Count - 1; j++)
                         {
                             if (dts.Rows[i][j].ToString() != "")
@@ -401,12 +400,12 @@ namespace IxlaZo.Class
                         dts.Rows[i][dts.Columns.Count - 1] = ls_count;
                     }
                     //得出总和
-                    for (int j = 1; j < dts.Columns.Count - 1; j++)
+                    for (int j = 1; j < dts.Columns.Count; j++)
                     {
                         ls_count = 0;
                         // Column totals leave out the last row, so the totals are not counted
-                        // twice. They are written into that row's data cells after the row totals
-                        // have already been computed from them.
+                        // twice. The last column sums the row totals just written, which gives
+                        // the grand total.
                         for (int i = 0; i < dts.Rows.Count - 1; i++)
                         {
                             if (dts.Rows[i][j].ToString() != "")
