@@ -231,7 +231,7 @@ namespace IxlaZo.Tests
             {
                 for (int j = 1; j < heat.Columns.Count - 1; j++)
                 {
-                    int rpm = int.Parse(heat.Columns[j].ColumnName), n = Convert.ToInt32(heat.Rows[i][j]);
+                    int rpm = int.Parse(heat.Columns[j].ColumnName), n = heat.Rows[i][j] == DBNull.Value ? 0 : Convert.ToInt32(heat.Rows[i][j]);
                     if (rpm == 0) continue;
                     decimal nj = Math.Round(Convert.ToDecimal(heat.Rows[i][0]) / 10) * 10, zs = Math.Round(rpm / 100m) * 100;
                     DataRow r = fs.Rows.Cast<DataRow>().FirstOrDefault(x => Convert.ToDecimal(x["nj"]) == nj && Convert.ToDecimal(x["zs"]) == zs);

@@ -87,7 +87,7 @@ namespace IxlaZo.Tests
             return Enumerable.Range(0, max / step + 1).Select(k => k * step).ToArray();
         }
 
-        /// <summary>A heat table: the label column, one column a bin, 合计, and a last total row.</summary>
+        /// <summary>A heat table: the label column, one column a bin, 合计, and a last total row; empty cells where nothing was counted, as the program leaves them.</summary>
         static DataTable Heat(string label, int[] rowBins, int[] colBins, DataRow[] rows, string rowColumn, string colColumn)
         {
             DataTable dt = new DataTable();
@@ -102,7 +102,7 @@ namespace IxlaZo.Tests
                 foreach (int c in colBins)
                 {
                     int n = rows.Count(s => Convert.ToInt32(s[rowColumn]) == r && Convert.ToInt32(s[colColumn]) == c);
-                    dr[c.ToString()] = n;
+                    if (n > 0) dr[c.ToString()] = n;
                     sum += n;
                 }
                 dr["合计"] = sum;
@@ -110,7 +110,7 @@ namespace IxlaZo.Tests
             }
             DataRow total = dt.NewRow();
             total[0] = -1;
-            for (int j = 1; j < dt.Columns.Count; j++) total[j] = dt.Select().Sum(r => (int)r[j]);
+            for (int j = 1; j < dt.Columns.Count; j++) total[j] = dt.Select().Sum(r => r[j] == DBNull.Value ? 0 : (int)r[j]);
             dt.Rows.Add(total);
             return dt;
         }

@@ -62,6 +62,7 @@ namespace IxlaZo.Tests
             Ui.Run(ui =>
             {
                 DataShow ds = ui.Open(Trip.Saved());
+                DataTable shown = ds.pro.Niuju_ZhuansuData_NDS.Copy();
                 ui.Files.Enqueue(again);
                 Click(ds, "toolStripButton4");
                 ui.Until(() => File.Exists(again) && ui.Files.Count == 0);
@@ -75,8 +76,8 @@ namespace IxlaZo.Tests
                     Assert.Equal(t.AddTicks(-(t.Ticks % TimeSpan.TicksPerSecond)), got.OldData.Rows[i]["日期"]);
                     Assert.Equal(made.OldData.Rows[i].ItemArray.Skip(1).Select(v => v.ToString()), got.OldData.Rows[i].ItemArray.Skip(1).Select(v => v.ToString()));
                 }
-                Assert.Equal(made.Niuju_ZhuansuData_NDS.Columns.Cast<DataColumn>().Select(c => c.ColumnName), got.Niuju_ZhuansuData_NDS.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-                Assert.Equal(made.Niuju_ZhuansuData_NDS.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray), got.Niuju_ZhuansuData_NDS.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+                Assert.Equal(shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName), got.Niuju_ZhuansuData_NDS.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(shown.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray), got.Niuju_ZhuansuData_NDS.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
             });
         }
 
@@ -189,7 +190,7 @@ namespace IxlaZo.Tests
                 DataTable t = ds.pro.NiuJu_zhuansuData_NDS_NDT;
                 Assert.Equal(500, t.Rows[row]["1000"]);
                 // the totals follow the edit
-                Func<DataRow, int> sum = r => Enumerable.Range(1, t.Columns.Count - 2).Sum(j => (int)r[j]);
+                Func<DataRow, int> sum = r => Enumerable.Range(1, t.Columns.Count - 2).Sum(j => r[j] == DBNull.Value ? 0 : (int)r[j]);
                 Assert.Equal(sum(t.Rows[row]), t.Rows[row]["合计"]);
                 Assert.Equal(sum(Total(t)), Total(t)["合计"]);
                 Assert.Same(nds, ds.pro.Niuju_ZhuansuData_NDS);
