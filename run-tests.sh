@@ -11,6 +11,9 @@ server=$!
 trap 'kill $server 2>/dev/null' EXIT
 for i in $(seq 50); do curl -s -o /dev/null http://127.0.0.1:8731/ && break; sleep 0.2; done
 cd tests/IxlaZo.Tests/bin/Debug/net48
+rm -f results.xml
+# a large nursery keeps collections (and libgdiplus's font finalizing) out of most tests
+export MONO_GC_PARAMS=nursery-size=256m
 set +e
 xvfb-run -a mono xunit.console.exe IxlaZo.Tests.dll -noshadow -parallel none -xml results.xml "$@"
 rc=$?

@@ -137,7 +137,8 @@ namespace IxlaZo.Tests
             {
                 DataShow ds = new DataShow { pro = Make(), FileName = new[] { "trip.dat" } };
                 ds.Show();
-                ui.Until(() => Ui.Get<DataGridView>(ds, "dataGridView21").RowCount == Samples);
+                // the window fills itself on its first timer tick; the full-throttle table is the sign
+                ui.Until(() => Ui.Get<DataGridView>(ds, "dataGridView22").DataSource != null);
                 Ui.Get<TextBox>(ds, "tb_cjh").Text = "LZZ1BLSJ7KD000001";
                 Ui.Get<TextBox>(ds, "tb_Cph").Text = "鲁A12345";
                 Ui.Get<ComboBox>(ds, "comboBox1").Text = "MC11.44";

@@ -22,6 +22,7 @@ namespace IxlaZo.Tests
         public readonly Queue<string> Files = new Queue<string>();
         public Action<Form> Dialog;
         readonly HashSet<Form> seen = new HashSet<Form>();
+        Form answering;
 
         public static void Run(Action<Ui> body)
         {
@@ -37,8 +38,13 @@ namespace IxlaZo.Tests
                     catch (Exception e) { error = e; }
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                 }
+                // libgdiplus frees fonts unsafely when the finalizer thread does it while a window
+                // draws, so the test's garbage is finalized here, where nothing draws
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(4))) throw new TimeoutException("the window hangs");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
@@ -66,6 +72,11 @@ namespace IxlaZo.Tests
 
         void Answer()
         {
+            if (answering != null && !answering.Visible)
+            {
+                answering = null;
+                Files.Dequeue();
+            }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 string type = f.GetType().Name;
@@ -81,7 +92,9 @@ namespace IxlaZo.Tests
                     object dialog = Get<object>(f, "owner");
                     if (!(dialog is FileDialog)) continue;
                     if (Files.Count == 0) { f.DialogResult = DialogResult.Cancel; continue; }
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
+                    // the path is typed again on each tick until the dialog has taken it
+                    answering = f;
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Peek();
                     Get<Button>(dialog, "openSaveButton").PerformClick();
                 }
                 else if (f.Visible && Dialog != null && !(f is DataShow) && !(f is Pop) && seen.Add(f))
