@@ -104,6 +104,17 @@ namespace IxlaZo.Tests
             }
         }
 
+        /// <summary>The picture's pixels, to tell whether a redraw changed it.</summary>
+        public static int[] Pixels(System.Drawing.Image image)
+        {
+            System.Drawing.Bitmap b = (System.Drawing.Bitmap)image;
+            System.Drawing.Imaging.BitmapData d = b.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, b.Size), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            int[] p = new int[b.Width * b.Height];
+            System.Runtime.InteropServices.Marshal.Copy(d.Scan0, p, 0, p.Length);
+            b.UnlockBits(d);
+            return p;
+        }
+
         /// <summary>A private field of the program's code or of the toolkit.</summary>
         public static T Get<T>(object o, string name)
         {

@@ -42,16 +42,6 @@ namespace IxlaZo.Tests
             if (error != null) throw error;
         }
 
-        static byte[] Pixels(Image image)
-        {
-            Bitmap bmp = (Bitmap)image;
-            BitmapData d = bmp.LockBits(new Rectangle(Point.Empty, bmp.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            byte[] b = new byte[d.Stride * d.Height];
-            Marshal.Copy(d.Scan0, b, 0, b.Length);
-            bmp.UnlockBits(d);
-            return b;
-        }
-
         static DataRow Total(DataTable t) { return t.Rows[t.Rows.Count - 1]; }
 
         [Fact]
@@ -154,17 +144,17 @@ namespace IxlaZo.Tests
             {
                 DataShow ds = ui.Open(Trip.Saved());
                 Pictrue2 pb = F<Pictrue2>(ds, "pb_zhuansu_chesu");
-                byte[] first = Pixels(pb.Image);
+                int[] first = Ui.Pixels(pb.Image);
                 With<Sttings>(ui, () => Click(ds, "toolStripButton6"), f =>
                 {
                     F<TextBox>(f, "tb_count").Text = "5";
                     Button(f, "确定").PerformClick();
                 });
-                byte[] coloured = Pixels(pb.Image);
+                int[] coloured = Ui.Pixels(pb.Image);
                 Assert.NotEqual(first, coloured);
                 Click(ds, "toolStripButton7");
                 Assert.Equal("显示点数", F<ToolStripButton>(ds, "toolStripButton7").Text);
-                Assert.NotEqual(coloured, Pixels(pb.Image));
+                Assert.NotEqual(coloured, Ui.Pixels(pb.Image));
             });
         }
 
@@ -175,7 +165,7 @@ namespace IxlaZo.Tests
             {
                 DataShow ds = ui.Open(Trip.Saved());
                 Pictrue2 pb = F<Pictrue2>(ds, "pb_zhuansu_niuju_wdt");
-                byte[] before = Pixels(pb.Image);
+                int[] before = Ui.Pixels(pb.Image);
                 DataTable nds = ds.pro.Niuju_ZhuansuData_NDS;
                 object[] ndsRows = nds.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray();
                 int row = ds.pro.NiuJu_zhuansuData_NDS_NDT.Rows.IndexOf(ds.pro.NiuJu_zhuansuData_NDS_NDT.Select("扭矩 = 50")[0]);
@@ -195,7 +185,7 @@ namespace IxlaZo.Tests
                 Assert.Equal(sum(Total(t)), Total(t)["合计"]);
                 Assert.Same(nds, ds.pro.Niuju_ZhuansuData_NDS);
                 Assert.Equal(ndsRows, nds.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
-                Assert.NotEqual(before, Pixels(pb.Image));
+                Assert.NotEqual(before, Ui.Pixels(pb.Image));
             });
         }
 

@@ -20,16 +20,6 @@ namespace IxlaZo.Tests
             return Path.Combine(Path.GetTempPath(), "ixlazo-view-" + Guid.NewGuid().ToString("N") + ext);
         }
 
-        static int[] Pixels(Image image)
-        {
-            Bitmap b = (Bitmap)image;
-            BitmapData d = b.LockBits(new Rectangle(Point.Empty, b.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            int[] p = new int[b.Width * b.Height];
-            Marshal.Copy(d.Scan0, p, 0, p.Length);
-            b.UnlockBits(d);
-            return p;
-        }
-
         /// <summary>Whether the picture has the colour within two pixels of (x, y).</summary>
         static bool Near(Image image, int x, int y, Color c)
         {
@@ -60,32 +50,32 @@ namespace IxlaZo.Tests
                 Func<int, int> y = r => (int)(top + height - Convert.ToDouble(ds.pro.OldData.Rows[r]["转速"]) / 2500 * height);
                 Assert.True(Near(shown, right, y(599), Color.Blue));
                 Assert.False(Near(shown, right, y(100), Color.Blue));
-                int blue = Pixels(shown).Count(p => p == Color.Blue.ToArgb());
+                int blue = Ui.Pixels(shown).Count(p => p == Color.Blue.ToArgb());
 
                 rpm.Checked = false;
-                Assert.Equal(0, Pixels(panel.Image).Count(p => p == Color.Blue.ToArgb()));
+                Assert.Equal(0, Ui.Pixels(panel.Image).Count(p => p == Color.Blue.ToArgb()));
                 rpm.Checked = true;
-                Assert.Equal(blue, Pixels(panel.Image).Count(p => p == Color.Blue.ToArgb()));
+                Assert.Equal(blue, Ui.Pixels(panel.Image).Count(p => p == Color.Blue.ToArgb()));
 
                 Ui.Call(ds, "hScrollBar1_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, 100));
                 Assert.True(Near(panel.Image, right, y(100), Color.Blue));
                 Assert.Equal(ds.pro.OldData.Rows[100]["转速"].ToString(), rpm.SubItems[1].Text);
 
-                int[] wide = Pixels(panel.Image);
+                int[] wide = Ui.Pixels(panel.Image);
                 Ui.Get<ToolStripButton>(ds, "zoom").PerformClick();
-                int[] near = Pixels(panel.Image);
+                int[] near = Ui.Pixels(panel.Image);
                 Assert.NotEqual(wide, near);
                 Ui.Get<ToolStripButton>(ds, "toolStripButton8").PerformClick();
-                Assert.Equal(wide, Pixels(panel.Image));
+                Assert.Equal(wide, Ui.Pixels(panel.Image));
                 Ui.Call(ds, "picturePanel1_DoubleClick", panel, EventArgs.Empty);
-                Assert.Equal(near, Pixels(panel.Image));
+                Assert.Equal(near, Ui.Pixels(panel.Image));
 
                 string path = Temp(".jpg");
                 ui.Files.Enqueue(path);
                 Ui.Get<ToolStripButton>(ds, "toolStripButton9").PerformClick();
                 using (Image saved = Image.FromFile(path))
                 {
-                    Assert.Equal(near, Pixels(new Bitmap(saved)));
+                    Assert.Equal(near, Ui.Pixels(new Bitmap(saved)));
                 }
             });
         }
@@ -111,7 +101,7 @@ namespace IxlaZo.Tests
                 Ui.Get<ToolStripMenuItem>(ds, item).PerformClick();
                 using (Image saved = Image.FromFile(path))
                 {
-                    Assert.Equal(Pixels(Ui.Get<PictureBox>(ds, box).Image), Pixels(new Bitmap(saved)));
+                    Assert.Equal(Ui.Pixels(Ui.Get<PictureBox>(ds, box).Image), Ui.Pixels(new Bitmap(saved)));
                 }
             });
         }
