@@ -16,6 +16,9 @@ namespace IxlaZo.Tests
     /// </summary>
     public class ServiceTests
     {
+        // the trip is saved before a test's window thread starts: that thread must not start another
+        public ServiceTests() { Trip.Saved(); }
+
         static string Uid()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 12);

@@ -64,7 +64,7 @@ namespace IxlaZo.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done())
             {
-                if (DateTime.Now > end) throw new TimeoutException("waited in vain; messages: " + string.Join(" | ", Messages));
+                if (DateTime.Now > end) throw new TimeoutException("waited in vain; messages: " + string.Join(" | ", Messages) + "; windows: " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : " (hidden)"))));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }

@@ -16,6 +16,9 @@ namespace IxlaZo.Tests
     /// <summary>The window's jobs on the saved trip: save, statistics, steps, colours, edits, tabs.</summary>
     public class WindowJobTests
     {
+        // the trip is saved before a test's window thread starts: that thread must not start another
+        public WindowJobTests() { Trip.Saved(); }
+
         static T F<T>(object o, string name) { return Ui.Get<T>(o, name); }
 
         static void Click(DataShow ds, string button) { F<ToolStripButton>(ds, button).PerformClick(); }

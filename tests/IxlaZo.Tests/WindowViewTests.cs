@@ -15,6 +15,9 @@ namespace IxlaZo.Tests
     /// <summary>Signal curves, saved pictures, exported tables, copied cells and the grid filter.</summary>
     public class WindowViewTests
     {
+        // the trip is saved before a test's window thread starts: that thread must not start another
+        public WindowViewTests() { Trip.Saved(); }
+
         static string Temp(string ext)
         {
             return Path.Combine(Path.GetTempPath(), "ixlazo-view-" + Guid.NewGuid().ToString("N") + ext);
