@@ -47,6 +47,7 @@ namespace IxlaZo
                     chart.CurrSeconde = dt_SelectSingleData.Rows.Count - 1;
                     UpdataRowData(dt_SelectSingleData.Rows[dt_SelectSingleData.Rows.Count - 1]);
                     hScrollBar1.Value = dt_SelectSingleData.Rows.Count - 1;
+                    openchart();
 
                     // "日期" is left out of the item list; every other column can be picked as an
                     // item.

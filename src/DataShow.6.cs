@@ -692,6 +692,8 @@ namespace IxlaZo
                     string data1 = dt12.Rows[0][0].ToString();
                     fw.update_allinfo("update t_file_CM set peizhi='" + SqlEscape(data1) + "' where folder='" + SqlEscape(InsertFilder) + "'", Comm3.Suanfa(235), 235);
                 }
+                // The window now holds the project uploaded under the new folder.
+                Curr_FileID = InsertFilder;
                 this.Invoke(uper, "完成", 100);
             }
             catch (Exception ex)

@@ -1069,6 +1069,7 @@ namespace IxlaZo
             this.dataGridView21.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView21.Name = "dataGridView21";
+            this.dataGridView21.RowTemplate.DefaultCellStyle.Font = this.dataGridView21.Font;
             // 
             // dataGridView22
             // 
@@ -1076,6 +1077,7 @@ namespace IxlaZo
             this.dataGridView22.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView22.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView22.Name = "dataGridView22";
+            this.dataGridView22.RowTemplate.DefaultCellStyle.Font = this.dataGridView22.Font;
             // 
             // panel3
             // 

@@ -220,7 +220,7 @@ namespace IxlaZo
                     // The folder ID is the file name with its extension removed, so "run01.prj"
                     // gives "run01". Replace removes every occurrence of the extension text, not
                     // only the trailing one.
-                    FolderID = FI.Name.Replace(FI.Extension, "");
+                    Curr_FileID = FI.Name.Replace(FI.Extension, "");
                     timer1.Enabled = true;
                 }
                 else
