@@ -159,8 +159,9 @@ namespace IxlaZo.Tests
             Assert.Equal(File.ReadAllBytes(can), chunks.Rows.Cast<DataRow>().SelectMany(r => (byte[])r["data"]).ToArray());
         }
 
-        /// <summary>The stand-in unreachable: a first upload fails at its first chunk, a repeated one
-        /// (a folder id known) at deleting the old folder; both show the error and free the window.</summary>
+        /// <summary>The stand-in unreachable: a first upload (a handed project) fails at its first
+        /// chunk, a repeated one (an opened file, which names its folder) at deleting the old folder;
+        /// both show the error and free the window.</summary>
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -168,8 +169,8 @@ namespace IxlaZo.Tests
         {
             Ui.Run(ui =>
             {
-                DataShow ds = ui.Open(Copy("trip"));
-                if (uploadedBefore) ds.Curr_FileID = "F" + Uid();
+                DataShow ds = uploadedBefore ? ui.Open(Copy("trip")) : Trip.Handed(ui);
+                if (!uploadedBefore) ui.Files.Enqueue(Path.Combine(Path.GetTempPath(), "ixlazo-svc-" + Uid() + ".can"));
                 Ui.Get<IM.IMCMService>(ds, "fw").Url = "http://127.0.0.1:1/IMCMService.asmx";
                 Upload(ds, "LZZ" + Uid());
                 ui.Until(() => ui.Messages.Count == 2, 10);
@@ -181,26 +182,41 @@ namespace IxlaZo.Tests
             });
         }
 
+        /// <summary>A project handed to the window has no folder for a remark; once uploaded, the
+        /// remark goes to the uploaded folder, and a second upload replaces that folder.</summary>
         [Fact]
-        public void VehicleConfigurationAndRemark()
+        public void VehicleConfigurationAndRemarkAfterUpload()
         {
-            string cjh = "LZZ" + Uid(), folder = "F" + Uid();
+            string cjh = "LZZ" + Uid(), can = Path.Combine(Path.GetTempPath(), "ixlazo-svc-" + Uid() + ".can"), again = can.Replace(".can", "-again.can");
             Sql("insert into t_zhengche_pz values ('" + cjh + "', '配置" + cjh + "')");
-            Sql("insert into t_File_CM (folder, cjh) values ('" + folder + "', '" + cjh + "')");
+            string first = null;
             Ui.Run(ui =>
             {
-                DataShow ds = ui.Open(Trip.Saved());
+                DataShow ds = Trip.Handed(ui);
                 Ui.Get<TextBox>(ds, "tb_cjh").Text = cjh;
                 Ui.Call(ds, "button2_Click", ds, EventArgs.Empty);
                 Assert.Equal("配置" + cjh, Ui.Get<TextBox>(ds, "tb_zcpz").Text);
 
-                Ui.Get<TextBox>(ds, "textBox3").Text = "备注'" + folder;
+                Ui.Get<TextBox>(ds, "textBox3").Text = "备注'" + cjh;
                 Ui.Call(ds, "button3_Click", ds, EventArgs.Empty);
-                ds.Curr_FileID = folder;
+                ui.Files.Enqueue(can);
+                Upload(ds, cjh);
+                ui.Until(() => ui.Messages.Contains("上传成功"), 10);
                 Ui.Call(ds, "button3_Click", ds, EventArgs.Empty);
-                Assert.Equal(new[] { "分析工程还未上传，不能更新评价！", "更新成功" }, ui.Messages);
+                DataTable cm = Rows("select folder, bz from t_File_CM where cjh='" + cjh + "'");
+                first = cm.Rows[0]["folder"].ToString();
+                Assert.Equal("备注'" + cjh, cm.Rows[0]["bz"]);
+
+                ui.Files.Enqueue(again);
+                Upload(ds, cjh);
+                ui.Until(() => ui.Messages.Count(m => m == "上传成功") == 2, 10);
+                Assert.Equal(new[] { "分析工程还未上传，不能更新评价！", "是否上传数据？", "上传成功", "更新成功", "是否上传数据？", "上传成功" }, ui.Messages);
             });
-            Assert.Equal("备注'" + folder, Rows("select bz from t_File_CM where folder='" + folder + "'").Rows[0][0]);
+            DataTable after = Rows("select folder from t_File_CM where cjh='" + cjh + "'");
+            Assert.Single(after.Rows.Cast<DataRow>());
+            Assert.NotEqual(first, after.Rows[0][0]);
+            Assert.Empty(Rows("select no from t_fdb where folder='" + first + "'").Rows.Cast<DataRow>());
+            Assert.Equal(File.ReadAllBytes(again), Rows("select data from t_fdb where folder='" + after.Rows[0][0] + "' order by no").Rows.Cast<DataRow>().SelectMany(r => (byte[])r["data"]).ToArray());
         }
 
         /// <summary>Opening scores the trip from the GPS service's score table (节油得分 of all

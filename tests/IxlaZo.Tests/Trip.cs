@@ -126,6 +126,16 @@ namespace IxlaZo.Tests
             return dt;
         }
 
+        /// <summary>A window handed the trip, as the import does, once it has filled itself.</summary>
+        public static DataShow Handed(Ui ui)
+        {
+            DataShow ds = new DataShow { pro = Make(), FileName = new[] { "trip.dat" } };
+            ds.Show();
+            // the window fills itself on its first timer tick; the full-throttle table is the sign
+            ui.Until(() => Ui.Get<DataGridView>(ds, "dataGridView22").DataSource != null);
+            return ds;
+        }
+
         static string saved;
 
         /// <summary>The trip saved by the window's Save button, once for all tests.</summary>
@@ -135,10 +145,7 @@ namespace IxlaZo.Tests
             string path = Path.Combine(Path.GetTempPath(), "ixlazo-trip-" + Guid.NewGuid().ToString("N") + ".can");
             Ui.Run(ui =>
             {
-                DataShow ds = new DataShow { pro = Make(), FileName = new[] { "trip.dat" } };
-                ds.Show();
-                // the window fills itself on its first timer tick; the full-throttle table is the sign
-                ui.Until(() => Ui.Get<DataGridView>(ds, "dataGridView22").DataSource != null);
+                DataShow ds = Handed(ui);
                 Ui.Get<TextBox>(ds, "tb_cjh").Text = "LZZ1BLSJ7KD000001";
                 Ui.Get<TextBox>(ds, "tb_Cph").Text = "鲁A12345";
                 Ui.Get<ComboBox>(ds, "comboBox1").Text = "MC11.44";

@@ -30,14 +30,18 @@ namespace IxlaZo.Tests
             Thread thread = new Thread(() =>
             {
                 Ui ui = new Ui();
+                // a crash in painting, which the toolkit hands to this event instead of throwing, fails the test
+                ThreadExceptionEventHandler crash = (s, e) => error = error ?? e.Exception;
+                Application.ThreadException += crash;
                 using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
                     timer.Tick += (s, e) => ui.Answer();
                     timer.Start();
                     try { body(ui); }
-                    catch (Exception e) { error = e; }
+                    catch (Exception e) { error = error ?? e; }
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                 }
+                Application.ThreadException -= crash;
                 // libgdiplus frees fonts unsafely when the finalizer thread does it while a window
                 // draws, so the test's garbage is finalized here, where nothing draws
                 GC.Collect();

@@ -43,6 +43,14 @@ namespace IxlaZo.Tests
                 ListView list = Ui.Get<ListView>(ds, "listView1");
                 PictureBox panel = Ui.Get<PictureBox>(ds, "picturePanel1");
                 HScrollBar bar = Ui.Get<HScrollBar>(ds, "hScrollBar1");
+                // drawn on opening, over the last samples; a scroll redraws it
+                Assert.NotNull(panel.Image);
+                int[] opened = Ui.Pixels(panel.Image);
+                Ui.Call(ds, "hScrollBar1_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, 100));
+                Assert.NotEqual(opened, Ui.Pixels(panel.Image));
+                Ui.Call(ds, "hScrollBar1_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, 599));
+                Assert.Equal(opened, Ui.Pixels(panel.Image));
+
                 ListViewItem rpm = list.Items.Cast<ListViewItem>().First(i => i.Text == "转速");
                 rpm.Selected = true;
                 ui.Until(() => panel.Image != null);
@@ -156,6 +164,31 @@ namespace IxlaZo.Tests
                 DataTable dt = ds.pro.OldData;
                 string expected = string.Join("\n", new[] { 100, 101 }.Select(r => dt.Rows[r]["车速"] + "\t" + dt.Rows[r]["转速"]));
                 Assert.Equal(expected, Clipboard.GetText().Replace("\r\n", "\n").TrimEnd('\n'));
+            });
+        }
+
+        /// <summary>Both grids of 数据 paint, each row header with its number.</summary>
+        [Fact]
+        public void DataGridsPaintWithRowNumbers()
+        {
+            Ui.Run(ui =>
+            {
+                DataShow ds = ui.Open(Trip.Saved());
+                Ui.Get<TabControl>(ds, "tabControl2").SelectedTab = Ui.Get<TabPage>(ds, "tabPage3");
+                foreach (string page in new[] { "tabPage14", "tabPage16" })
+                {
+                    Ui.Get<TabControl>(ds, "tabControl4").SelectedTab = Ui.Get<TabPage>(ds, page);
+                    DataGridView grid = Ui.Get<TabPage>(ds, page).Controls.OfType<DataGridView>().Single();
+                    grid.CurrentCell = null;
+                    grid.Refresh();
+                    using (Bitmap b = new Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+                        // the number "1" in the first row's header
+                        Rectangle header = grid.GetRowDisplayRectangle(0, true);
+                        Assert.Contains(Enumerable.Range(header.X + 2, 8).SelectMany(x => Enumerable.Range(header.Y + 5, 10).Select(y => b.GetPixel(x, y).ToArgb())), p => p == Color.Black.ToArgb());
+                    }
+                }
             });
         }
 
