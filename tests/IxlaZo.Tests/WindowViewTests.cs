@@ -53,7 +53,6 @@ namespace IxlaZo.Tests
 
                 ListViewItem rpm = list.Items.Cast<ListViewItem>().First(i => i.Text == "转速");
                 rpm.Selected = true;
-                ui.Until(() => panel.Image != null);
                 Image shown = panel.Image;
                 Assert.Equal(new Size(panel.Width - 18, panel.Height), shown.Size);
                 // The rpm curve (Canxinhao.dat: 0..2500, blue) ends at the right edge at the last sample.
