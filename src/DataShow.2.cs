@@ -37,8 +37,7 @@ namespace IxlaZo
                 decimal TMP_高速 = 0;
                 decimal TMP_里程 = 0;
                 // This is a large start value so that the first positive reading becomes the
-                // minimum. If no positive reading arrives, the value stays as it is and flows into
-                // zonghe.
+                // minimum. If no positive reading arrives, it is not used.
                 decimal ls_dishu = 100000000;
 
                 decimal ls_dile = 0;
@@ -153,10 +152,11 @@ namespace IxlaZo
                 // time.
                 ls_alltime = count * (decimal)0.1;//总时长
                 // The fuel column is treated as a running counter, so consumption is the highest
-                // reading minus the lowest positive one. For example, 1230.5 - 1200.5 = 30.
-                zonghe = ls_dile - ls_dishu;
+                // reading minus the lowest positive one. For example, 1230.5 - 1200.5 = 30. With
+                // no positive reading it stays 0.
+                zonghe = ls_dile > 0 ? ls_dile - ls_dishu : 0;
                 // Distance comes from the same max-minus-min on the 里程 counter.
-                ls_alllc = ls_gaole - ls_dilc;
+                ls_alllc = ls_gaole > 0 ? ls_gaole - ls_dilc : 0;
                 // count is decimal, so this division keeps fractions. For example, 250 matching
                 // rows out of 1000 give 25.0 percent.
                 kdhx = (double)(ls_kaidong * 100 / count);

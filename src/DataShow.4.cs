@@ -165,8 +165,8 @@ namespace IxlaZo
                                 {
                                     liCheng = decimal.Parse(dr["车速"].ToString());
                                     // The first row only sets the starting time and the second
-                                    // only sets the starting speed. Accelerations are computed
-                                    // from the third row on.
+                                    // sets the starting speed and time. Accelerations are
+                                    // computed from the third row on.
                                     if (oldTime == -1)
                                     {
                                         oldTime = decimal.Parse(dr["时间"].ToString());
@@ -175,6 +175,7 @@ namespace IxlaZo
                                     {
                                         // Dividing by 3.6 converts km/h to m/s.
                                         oldLiCheng = liCheng / 3.6m;
+                                        oldTime = decimal.Parse(dr["时间"].ToString());
                                     }
                                     else
                                     {
@@ -271,8 +272,8 @@ namespace IxlaZo
                         }
                     }
 
-                    // A sample period of 0 is replaced with 0.2 s. The ddhx time below also uses
-                    // 0.2 s per sample.
+                    // A sample period of 0 is replaced with 0.2 s. The ddhx time below uses the
+                    // same period per sample.
                     if (pro.PinLV == 0)
                     {
                         pro.PinLV = 0.2d;
@@ -333,9 +334,9 @@ namespace IxlaZo
                     // and 30 at 1600 rpm give (12000 + 48000) / 40 = 1500.
                     if (new_chezhongyunzhuan_liucheng_shu > 0)
                     {
-                        pro.pjzhuansu = (old_chezhongyunzhuan_liucheng / new_chezhongyunzhuan_liucheng_shu).ToString("0.0");
-                        pro.pjchesu = (new_chezhongyunzhuan_liucheng / new_chezhongyunzhuan_liucheng_shu).ToString("0.0");
-                        pro.fdjgz_pjchesu = (new_chezhongyunzhuan_liucheng11 / new_chezhongyunzhuan_liucheng_shu11).ToString("0.0");
+                        pro.pjzhuansu = ((decimal)old_chezhongyunzhuan_liucheng / new_chezhongyunzhuan_liucheng_shu).ToString("0.0");
+                        pro.pjchesu = ((decimal)new_chezhongyunzhuan_liucheng / new_chezhongyunzhuan_liucheng_shu).ToString("0.0");
+                        pro.fdjgz_pjchesu = ((decimal)new_chezhongyunzhuan_liucheng11 / new_chezhongyunzhuan_liucheng_shu11).ToString("0.0");
                         
 
                     }
@@ -345,13 +346,14 @@ namespace IxlaZo
                     {
                         for (int j = 0; j < pro.Chesu_zhuansuData.Rows.Count - 1; j++)
                         {
-                            if (int.Parse(pro.Chesu_zhuansuData.Columns[i].ColumnName) > 0)
+                            if (int.Parse(pro.Chesu_zhuansuData.Rows[j][0].ToString()) > 0)
                             {
                                 if (pro.Chesu_zhuansuData.Rows[j][i].ToString() != "")
                                 {
-                                    // The variance accumulates squared deviations from the
-                                    // averages just computed, weighted by count. Its square root
-                                    // below is the standard deviation shown in the text boxes.
+                                    // The variance accumulates squared deviations of the moving
+                                    // samples from the averages just computed, weighted by count.
+                                    // Its square root below is the standard deviation shown in
+                                    // the text boxes.
                                     fangcha_chezhongyuzhuan += Math.Pow((double.Parse(pro.Chesu_zhuansuData.Columns[i].ColumnName) - double.Parse(pro.pjzhuansu)), 2) * int.Parse(pro.Chesu_zhuansuData.Rows[j][i].ToString()); ;
                                     fangcha_chesu += Math.Pow((double.Parse(pro.Chesu_zhuansuData.Rows[j][0].ToString()) - double.Parse(pro.pjchesu)), 2) * int.Parse(pro.Chesu_zhuansuData.Rows[j][i].ToString()); ;
                                 }
@@ -401,7 +403,7 @@ namespace IxlaZo
                     this.jjzs = pro.jjzs;
                     this.tingji = pro.tingj;
                     tb_daisu_youhao.Text = pro.daisu_youhao.ToString() + "L";
-                    tb_yundong_youhao.Text = ((pro.zyh - pro.daisu_youhao) / pro.zlc * 100).ToString("0.00") + " L/百公里";
+                    tb_yundong_youhao.Text = (pro.zlc > 0 ? (pro.zyh - pro.daisu_youhao) / pro.zlc * 100 : 0).ToString("0.00") + " L/百公里";
                     // "Other" is whatever percentage the five named modes leave over.
                     qita = 100 - ddhx - daisu - kdhx - jjzs - tingji;
                     // When the named modes add up to more than 100%, ddhx is recounted from the
@@ -410,19 +412,17 @@ namespace IxlaZo
                     {
                         int xiaoshu = 550; int dashu = 1450;
 
-                        // Substring(0, 4) throws when the engine text is shorter than 4
-                        // characters, and that ends up in the outer catch.
-                        if (comboBox1.Text.Substring(0, 4) == "MC11")
+                        if (comboBox1.Text.StartsWith("MC11"))
                         {
                             xiaoshu = 650; dashu = 1450;
 
                         }
-                        else if (comboBox1.Text.Substring(0, 4) == "MC07")
+                        else if (comboBox1.Text.StartsWith("MC07"))
                         {
                             xiaoshu = 650; dashu = 1650;
 
                         }
-                        else if (comboBox1.Text.Substring(0, 3) == "D10")
+                        else if (comboBox1.Text.StartsWith("D10"))
                         {
                             xiaoshu = 750; dashu = 1500;
                         }
@@ -457,7 +457,7 @@ namespace IxlaZo
                         ddhx = Count * 100 / ss;
                         pro.ddhx = (double)ddhx;
                         // At 0.2 s per sample, 3000 samples give 600 s, shown as 00:10:00.
-                        tb_ddhx.Text = TimeSpan.FromSeconds((int)(Count * 0.2)).ToString();
+                        tb_ddhx.Text = TimeSpan.FromSeconds((int)(Count * pro.PinLV)).ToString();
                         qita = 100 - ddhx - daisu - kdhx - jjzs - tingji;
                     }
 

@@ -46,7 +46,7 @@ namespace IxlaZo
             List<decimal> list = new List<decimal>();
             // Vehicle-speed rows run from 0 to 120 by the step and are added in reverse so the
             // highest speed is the top row. Rounded speeds above 120 find no row in the lookup
-            // loop and are not counted in this table.
+            // loop and are not counted in this table or its coasting-excluded copies.
             for (decimal c = 0; c <= 120; c += xs_chesu)
             {
                 list.Add(c);
@@ -218,8 +218,13 @@ namespace IxlaZo
 
                 cs = decimal.Parse(dgvRow.Cells["车速"].Value.ToString());
 
+                // An engine speed above the top column is not counted in the rpm tables.
+                if (!dt.Columns.Contains(round_zhuansu.ToString()))
+                {
+                    continue;
+                }
                 //转速车速
-                int tmpIndex = 0;
+                int tmpIndex = -1;
                 for (int j = 0; j < dt.Rows.Count; j++)
                 {
                     if (decimal.Parse(dt.Rows[j][0].ToString()) == round_chesu)
@@ -238,7 +243,7 @@ namespace IxlaZo
                 }
 
                 //转速车速无倒拖
-                if (cs > 0)
+                if (cs > 0 && tmpIndex >= 0)
                 {
                     if (temp_ns.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                     {
@@ -250,7 +255,7 @@ namespace IxlaZo
                     }
 
                     //转速车速无倒拖无断油
-                    if (decimal.Parse(dgvRow.Cells["踏板"].Value.ToString()) > 0)
+                    if (Comm.IsNum(dgvRow.Cells["踏板"].Value.ToString()) && decimal.Parse(dgvRow.Cells["踏板"].Value.ToString()) > 0)
                     {
                         if (dt_ndt.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                         {
@@ -264,6 +269,7 @@ namespace IxlaZo
                 }
 
                 //转速扭矩
+                tmpIndex = -1;
                 for (int j = 0; j < dt_ns.Rows.Count; j++)
                 {
                     // Torque and power rows are matched by comparing the label text with the
@@ -284,7 +290,7 @@ namespace IxlaZo
                     }
                 }
                 //转速扭矩无倒拖
-                if (cs > 0)
+                if (cs > 0 && tmpIndex >= 0)
                 {
                     if (temp_ns_ndt.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                     {
@@ -296,6 +302,7 @@ namespace IxlaZo
                     }
                 }
                 //转速功率
+                tmpIndex = -1;
                 for (int j = 0; j < dt_gl.Rows.Count; j++)
                 {
                     if (dt_gl.Rows[j][0].ToString().Trim() == dgvRow.Cells["圆整功率"].Value.ToString())
@@ -313,7 +320,7 @@ namespace IxlaZo
                     }
                 }
                 //转速功率无倒拖
-                if (cs > 0)
+                if (cs > 0 && tmpIndex >= 0)
                 {
                     if (temp_gl.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                     {

@@ -10,8 +10,7 @@ namespace IxlaZo
         /// 统计评分：the trip's score, 0 to 100, of a torque × rpm table (column 0 the torque row
         /// label, columns named by rpm, a last 合计 column and a last total row) against the
         /// engine's score table, computed as Comm3.GetZongJie computes its 节油得分: the count-
-        /// weighted mean of Comm3.GetFenShu over the cells of rpm above 0, times 20, in whole points
-        /// as there.
+        /// weighted mean of Comm3.GetFenShu over the cells of rpm above 0, times 20.
         /// </summary>
         /// <param name="dt">扭矩转速表</param>
         /// <param name="fdj">发动机型号，如MC11.44；flag为true时为评分表的发动机代号，如11</param>
@@ -49,7 +48,7 @@ namespace IxlaZo
             {
                 return 0;
             }
-            return tfs * 20 / cs;
+            return (decimal)tfs * 20 / cs;
         }
     }
 }

@@ -76,10 +76,8 @@ namespace IxlaZo.Class
                 else
                 {
                     // In value mode MColor is a percentage of the largest cell, so MColor 200 with
-                    // maxcount 50 gives a threshold of 100; the threshold can reach 0 when
-                    // maxcount * MColor / 100 is below 1, and the division on the next line then
-                    // throws.
-                    MColorNum = (int)(maxcount * (decimal.Parse(MColor.ToString()) / 100));
+                    // maxcount 50 gives a threshold of 100; a threshold below 1 is taken as 1.
+                    MColorNum = Math.Max(1, (int)(maxcount * (decimal.Parse(MColor.ToString()) / 100)));
                 }
                 // This is the step per unit in the lower band. With a threshold of 100 each count
                 // takes 2.55 off the blue channel, so a count of 40 gives blue 255 - 102 = 153.
@@ -545,6 +543,7 @@ namespace IxlaZo.Class
                                 //单元格中文字居中显示，判断是否显示
                                 if (ShowNum)
                                 {
+                                    sf.Alignment = StringAlignment.Center;
                                     g.DrawString(Data.Rows[i][j].ToString(), font, FontBrush, rectangle, sf);
                                 }
                             }
@@ -1123,11 +1122,12 @@ namespace IxlaZo.Class
                             niaojufen = (int)((int)(int.Parse(Data.Rows[i][0].ToString())) / 10) * 10;
                             zhuansufen = (int)((int)(int.Parse(Data.Columns[j].ColumnName)) / 100) * 100;
 
+                            // A cell with no matching score row gets the colour of score 0.
+                            dengji = 0;
                             foreach (DataRow dr in FenShhuDT.Rows)
                             {
                                 // Every score row is scanned for every cell, and the last match
-                                // wins. If a cell has no match, dengji keeps the value from the
-                                // previous cell instead of resetting.
+                                // wins.
                                 if (dr[0].ToString() == niaojufen.ToString() && dr[2].ToString() == zhuansufen.ToString())
                                 {
                                     if (dr[1].ToString().Trim() != "")

@@ -22,7 +22,7 @@ namespace IxlaZo.Class
                     minxl = Convert.ToDecimal(de.Key);
                 }
             }
-            GetLinJinXl(minxl, dangwei, 1, DWBL);
+            GetLinJinXl(minxl, dangwei, jc, DWBL);
             return DWBL;
         }
 
@@ -49,11 +49,7 @@ namespace IxlaZo.Class
                     bfb += (int)de.Value;
                 }
             }
-            if (bfb == 0)
-            {
-                return;
-            }
-            if (!DWBL.Contains(minxl))
+            if (bfb != 0 && !DWBL.Contains(minxl))
             {
                 DWBL.Add(minxl, bfb);
             }
@@ -67,7 +63,7 @@ namespace IxlaZo.Class
             }
             if (mintemp != 1000)
             {
-                GetLinJinXl(mintemp, dangwei, 1, DWBL);
+                GetLinJinXl(mintemp, dangwei, jc, DWBL);
             }
         }
     }

@@ -111,8 +111,11 @@ namespace IxlaZo.Class
                 }
             }
             s = "※本次行程节油得分：";
-            int result = 0;
-            result = tfs * 20 / cs;
+            decimal result = 0;
+            if (cs != 0)
+            {
+                result = (decimal)tfs * 20 / cs;
+            }
             string s2 = s + result.ToString("0.0") + "分。\r\n";
             #region 发动机分析
 
@@ -173,7 +176,7 @@ namespace IxlaZo.Class
                     }
                 }
             }
-            if (pro.FDJ.Substring(0, 4) == "MC11")
+            if (pro.FDJ.StartsWith("MC11"))
             {
                 if (maxzsch > 1300)
                 {
@@ -215,7 +218,7 @@ namespace IxlaZo.Class
                         ls_ns += "※适当降低档位，提高转速，或加大桥速比。\r\n";
                     }
             }
-            else if (pro.FDJ.Substring(0, 4) == "MC07")
+            else if (pro.FDJ.StartsWith("MC07"))
             {
                 if (maxzsch > 1800)
                 {
@@ -256,7 +259,7 @@ namespace IxlaZo.Class
                         ls_ns += "※适当降低档位，同时提高发动机转速，或加大桥速比。\r\n";
                     }
             }
-            else if (pro.FDJ.Substring(0, 3) == "D10")
+            else if (pro.FDJ.StartsWith("D10"))
             {
                 if (maxzsch > 1500)
                 {
@@ -297,7 +300,7 @@ namespace IxlaZo.Class
                         ls_ns += "※适当降低档位，同时提高发动机转速，或加大桥速比。\r\n";
                     }
             }
-            else if (pro.FDJ.Substring(0, 4) == "MC13")
+            else if (pro.FDJ.StartsWith("MC13"))
             {
                 if (maxzsch > 1350)
                 {
@@ -447,9 +450,9 @@ namespace IxlaZo.Class
                 {
                     if (double.Parse(dr["dangwei"].ToString()) == dw)
                     {
-                        if (cs > double.Parse(dr["chesu2"].ToString()))
+                        if (cs <= double.Parse(dr["chesu2"].ToString()))
                         {
-                            dw = int.Parse(dr["dangwei"].ToString());
+                            dw = 0;
                         }
                         break;
                     }

@@ -98,35 +98,41 @@ namespace IxlaZo.Class
 
                 objFileStream = new FileStream(FN2, FileMode.Create, FileAccess.Write);
                 objStreamWriter = new StreamWriter(objFileStream, System.Text.Encoding.Default);
-                for (int i = 0; i < dt.Columns.Count; i++)
+                try
                 {
-                    strLine = strLine + dt.Columns[i].ColumnName.ToString() + Convert.ToChar(9);
-                }
-                objStreamWriter.WriteLine(strLine);
-                strLine = "";
-
-                for (int i = 0; i < dt.Rows.Count; i++)
-                {
-                    for (int j = 0; j < dt.Columns.Count; j++)
+                    for (int i = 0; i < dt.Columns.Count; i++)
                     {
-                        // Only a column named exactly "日期" is reformatted; every other column uses
-                        // its default ToString.
-                        if (dt.Columns[j].ColumnName != "日期")
-                        {
-                            strLine = strLine + (dt.Rows[i][j].ToString()) + Convert.ToChar(9);
-                        }
-                        else
-                        {
-                            // Convert.ToDateTime throws on DBNull or unparsable text, which aborts
-                            // the export part way with the file left open.
-                            strLine = strLine + (Convert.ToDateTime(dt.Rows[i][j])).ToString("yyyy/MM/dd HH:mm:ss") + Convert.ToChar(9);
-                        }
+                        strLine = strLine + dt.Columns[i].ColumnName.ToString() + Convert.ToChar(9);
                     }
                     objStreamWriter.WriteLine(strLine);
                     strLine = "";
+
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        for (int j = 0; j < dt.Columns.Count; j++)
+                        {
+                            // Only a column named exactly "日期" is reformatted; every other column uses
+                            // its default ToString.
+                            if (dt.Columns[j].ColumnName != "日期")
+                            {
+                                strLine = strLine + (dt.Rows[i][j].ToString()) + Convert.ToChar(9);
+                            }
+                            else
+                            {
+                                // Convert.ToDateTime throws on DBNull or unparsable text, which aborts
+                                // the export part way; the file is closed below all the same.
+                                strLine = strLine + (Convert.ToDateTime(dt.Rows[i][j])).ToString("yyyy/MM/dd HH:mm:ss") + Convert.ToChar(9);
+                            }
+                        }
+                        objStreamWriter.WriteLine(strLine);
+                        strLine = "";
+                    }
                 }
-                objStreamWriter.Close();
-                objFileStream.Close();
+                finally
+                {
+                    objStreamWriter.Close();
+                    objFileStream.Close();
+                }
 
         }
 
@@ -171,10 +177,13 @@ namespace IxlaZo.Class
             objStreamWriter.WriteLine(strLine);
             strLine = "";
 
-            // Rows.Count includes the new-row placeholder when the grid allows adding rows, which
-            // then exports as a line of empty tabs.
+            // The new-row placeholder of a grid that allows adding rows is left out.
             for (int i = 0; i < dv.Rows.Count; i++)
             {
+                if (dv.Rows[i].IsNewRow)
+                {
+                    continue;
+                }
                 for (int j = 0; j < dv.Columns.Count; j++)
                 {
                     // A null cell still writes a tab so later columns stay in their place.
@@ -243,6 +252,10 @@ namespace IxlaZo.Class
 
                 for (int i = 0; i < dv.Rows.Count; i++)
                 {
+                    if (dv.Rows[i].IsNewRow)
+                    {
+                        continue;
+                    }
                     for (int j = 0; j < dv.Columns.Count; j++)
                     {
                         if (dv[j, i].Value != null)

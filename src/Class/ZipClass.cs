@@ -94,30 +94,41 @@ namespace IxlaZo.Class
             Crc32 crc32 = new Crc32();
             //输出类
             ZipOutputStream zoutput = new ZipOutputStream(File.Create(args[1]));
-            //压缩比率
-            zoutput.SetLevel(6);
-            foreach (string filename in filenames)
+            FileStream fso = null;
+            try
             {
-                //文件流
-                FileStream fso = File.OpenRead(filename);
-                //读取2进制流
-                byte[] buffer = new byte[fso.Length];
-                fso.Read(buffer, 0, buffer.Length);
-                //实例化一个zip对象
-                ZipEntry entry = new ZipEntry(filename);
-                entry.DateTime = DateTime.Now;
-                entry.Size = fso.Length;
-                fso.Close();
+                //压缩比率
+                zoutput.SetLevel(6);
+                foreach (string filename in filenames)
+                {
+                    //文件流
+                    fso = File.OpenRead(filename);
+                    //读取2进制流
+                    byte[] buffer = new byte[fso.Length];
+                    fso.Read(buffer, 0, buffer.Length);
+                    //实例化一个zip对象
+                    ZipEntry entry = new ZipEntry(filename);
+                    entry.DateTime = DateTime.Now;
+                    entry.Size = fso.Length;
+                    fso.Close();
 
-                crc32.Reset();
-                crc32.Update(buffer);
-                entry.Crc = crc32.Value;
+                    crc32.Reset();
+                    crc32.Update(buffer);
+                    entry.Crc = crc32.Value;
 
-                zoutput.PutNextEntry(entry);
-                zoutput.Write(buffer, 0, buffer.Length);
+                    zoutput.PutNextEntry(entry);
+                    zoutput.Write(buffer, 0, buffer.Length);
+                }
+                zoutput.Finish();
             }
-            zoutput.Finish();
-            zoutput.Close();
+            finally
+            {
+                if (fso != null)
+                {
+                    fso.Close();
+                }
+                zoutput.Close();
+            }
         }
 
         public static int ZipMultiFile(string destFolder, string[] srcFiles, string folderName, string password, CompressLevel level)
@@ -194,78 +205,10 @@ namespace IxlaZo.Class
         public static void UnZip(string[] args,string Password)
         {
             ZipInputStream zis = new ZipInputStream(File.OpenRead(args[0]));
-            zis.Password = Password;
-            ZipEntry theEntry;
-
-            while ((theEntry = zis.GetNextEntry()) != null)
-            {
-                //文件路径
-                string directoryName = Path.GetDirectoryName(args[1]);
-                string fileName = Path.GetFileName(theEntry.Name);
-                Directory.CreateDirectory(directoryName);
-
-                if (fileName != String.Empty && IsInsideFolder(directoryName, args[1] + theEntry.Name))
-                {
-                    FileStream streamWriter = File.Create(args[1] + theEntry.Name);
-
-                    int size = 2048;
-                    byte[] data = new byte[2048];
-                    while (true)
-                    {
-                        size = zis.Read(data, 0, data.Length);
-                        if (size > 0)
-                        {
-                            streamWriter.Write(data, 0, size);
-                        }
-                        else
-                        {
-                            break;
-                        }
-                    }
-                    streamWriter.Close();
-                }
-            }
-            zis.Close();
-        }
-
-        private static bool IsInsideFolder(string folder, string path)
-        {
-            string root = Path.GetFullPath(folder);
-            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
-            {
-                root += Path.DirectorySeparatorChar;
-            }
-            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
-        }
-
-        public static byte[] UnZipXFile(string args, string Password,string Ls_FN)
-        {
-            ZipInputStream zis = new ZipInputStream(File.OpenRead(args));
-            zis.Password = Password;
-            ZipEntry theEntry;
-            byte[] b=new byte[1];
-            while ((theEntry = zis.GetNextEntry()) != null)
-            {
-                string fileName = Path.GetFileName(theEntry.Name);
-                if (fileName != String.Empty && Ls_FN.Trim() == fileName.Trim())
-                {
-                    b = new byte[theEntry.Size];
-                    zis.Read(b, 0, b.Length);                    
-                }
-            }
-            zis.Close();
-            return b;
-        }
-        /// <summary>
-        /// 解压缩
-        /// </summary>
-        /// <param name="args">[0]压缩文件名 [1]解压缩后的路径</param>
-        public static void UnZip(string[] args)
-        {
+            FileStream streamWriter = null;
             try
             {
-                ZipInputStream zis = new ZipInputStream(File.OpenRead(args[0]));
-
+                zis.Password = Password;
                 ZipEntry theEntry;
 
                 while ((theEntry = zis.GetNextEntry()) != null)
@@ -277,7 +220,9 @@ namespace IxlaZo.Class
 
                     if (fileName != String.Empty && IsInsideFolder(directoryName, args[1] + theEntry.Name))
                     {
-                        FileStream streamWriter = File.Create(args[1] + theEntry.Name);
+                        // An entry in a subfolder needs that folder first.
+                        Directory.CreateDirectory(Path.GetDirectoryName(args[1] + theEntry.Name));
+                        streamWriter = File.Create(args[1] + theEntry.Name);
 
                         int size = 2048;
                         byte[] data = new byte[2048];
@@ -296,10 +241,109 @@ namespace IxlaZo.Class
                         streamWriter.Close();
                     }
                 }
+            }
+            finally
+            {
+                if (streamWriter != null)
+                {
+                    streamWriter.Close();
+                }
                 zis.Close();
             }
-            catch
+        }
+
+        private static bool IsInsideFolder(string folder, string path)
+        {
+            string root = Path.GetFullPath(folder);
+            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
+                root += Path.DirectorySeparatorChar;
+            }
+            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static byte[] UnZipXFile(string args, string Password,string Ls_FN)
+        {
+            ZipInputStream zis = new ZipInputStream(File.OpenRead(args));
+            byte[] b=new byte[1];
+            try
+            {
+                zis.Password = Password;
+                ZipEntry theEntry;
+                while ((theEntry = zis.GetNextEntry()) != null)
+                {
+                    string fileName = Path.GetFileName(theEntry.Name);
+                    if (fileName != String.Empty && Ls_FN.Trim() == fileName.Trim())
+                    {
+                        // The entry is read to its end: its size may be unknown until then, and
+                        // one Read call may return less than the whole entry.
+                        MemoryStream ms = new MemoryStream();
+                        zis.CopyTo(ms);
+                        b = ms.ToArray();
+                    }
+                }
+            }
+            finally
+            {
+                zis.Close();
+            }
+            return b;
+        }
+        /// <summary>
+        /// 解压缩
+        /// </summary>
+        /// <param name="args">[0]压缩文件名 [1]解压缩后的路径</param>
+        public static void UnZip(string[] args)
+        {
+            ZipInputStream zis = null;
+            FileStream streamWriter = null;
+            try
+            {
+                zis = new ZipInputStream(File.OpenRead(args[0]));
+
+                ZipEntry theEntry;
+
+                while ((theEntry = zis.GetNextEntry()) != null)
+                {
+                    //文件路径
+                    string directoryName = Path.GetDirectoryName(args[1]);
+                    string fileName = Path.GetFileName(theEntry.Name);
+                    Directory.CreateDirectory(directoryName);
+
+                    if (fileName != String.Empty && IsInsideFolder(directoryName, args[1] + theEntry.Name))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(args[1] + theEntry.Name));
+                        streamWriter = File.Create(args[1] + theEntry.Name);
+
+                        int size = 2048;
+                        byte[] data = new byte[2048];
+                        while (true)
+                        {
+                            size = zis.Read(data, 0, data.Length);
+                            if (size > 0)
+                            {
+                                streamWriter.Write(data, 0, size);
+                            }
+                            else
+                            {
+                                break;
+                            }
+                        }
+                        streamWriter.Close();
+                    }
+                }
+            }
+            finally
+            {
+                // A failure is left to the caller, with the archive and the file being written closed.
+                if (streamWriter != null)
+                {
+                    streamWriter.Close();
+                }
+                if (zis != null)
+                {
+                    zis.Close();
+                }
             }
         }
 

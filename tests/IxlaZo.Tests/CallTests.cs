@@ -64,6 +64,8 @@ namespace IxlaZo.Tests
             // 12JSD200T, tyre radius 0.5 m, axle 4.11: 11th gear spans 39.4-46.6 km/h at 1100-1300 rpm.
             Assert.Equal(11, Comm3.GetZjDangW(40, "12JSD200T", 0.5, 4.11, 1100, 1300));
             Assert.Equal(12, Comm3.GetZjDangW(80, "12JSD200T", 0.5, 4.11, 1100, 1300));
+            // below 1st gear's span (3.2-3.8 km/h) no gear is advised
+            Assert.Equal(0, Comm3.GetZjDangW(2, "12JSD200T", 0.5, 4.11, 1100, 1300));
             Assert.Equal(0, Comm3.GetZjDangW(40, null, 0.5, 4.11, 1100, 1300));
             Assert.Equal(0, Comm3.GetZjDangW(40, "NOSUCHBOX", 0.5, 4.11, 1100, 1300));
             Assert.Equal(57.33, Comm3.GetZjChesu(1250, "12JSD200T", 0.5, 4.11), 2);
@@ -102,6 +104,21 @@ namespace IxlaZo.Tests
             Assert.Equal(2, r.Count);
             Assert.Equal(10, r[1.2m]);
             Assert.Equal(60, r[3.5m]);
+            // the step is the caller's: with 2, 1.5 is passed over on the way to 2.5
+            r = new Comm2().JiSuanDangWei(new Hashtable { { 1m, 10 }, { 1.5m, 20 }, { 2.5m, 30 }, { 6m, 40 } }, 2);
+            Assert.Equal(new[] { 2.5m, 6m }, r.Keys.Cast<decimal>().OrderBy(k => k));
+            Assert.Equal(30, r[2.5m]);
+            Assert.Equal(60, r[6m]);
+            // whole-number gears, one apart: the smallest has nothing below it, the rest still count
+            r = new Comm2().JiSuanDangWei(new Hashtable { { 1m, 10 }, { 2m, 20 }, { 3m, 30 } }, 1);
+            Assert.Equal(new[] { 2m, 3m }, r.Keys.Cast<decimal>().OrderBy(k => k));
+            Assert.Equal(30, r[3m]);
+        }
+
+        class Unseekable : FileStream
+        {
+            public Unseekable(string path) : base(path, FileMode.Create) { }
+            public override bool CanSeek { get { return false; } }
         }
 
         [Fact]
@@ -120,6 +137,13 @@ namespace IxlaZo.Tests
             ZipClass.ZipFile(a, Path.Combine(dir, "pw.zip"), 6, 2048, "secret");
             ZipClass.UnZip(new[] { Path.Combine(dir, "pw.zip"), out2 }, "secret");
             Assert.Equal(big, File.ReadAllBytes(out2 + "ZippedFile"));
+            // an archive written as a stream has each entry's sizes after its data, unknown until it is read
+            using (ZipOutputStream zos = new ZipOutputStream(new Unseekable(Path.Combine(dir, "stream.zip"))))
+            {
+                zos.PutNextEntry(new ZipEntry("a.txt"));
+                zos.Write(big, 0, big.Length);
+            }
+            Assert.Equal(big, ZipClass.UnZipXFile(Path.Combine(dir, "stream.zip"), null, "a.txt"));
 
             ZipClass.ZipFileMain(new[] { src, Path.Combine(dir, "main.zip") });
             Assert.Equal(big, ZipClass.UnZipXFile(Path.Combine(dir, "main.zip"), null, "a.txt"));
@@ -151,7 +175,7 @@ namespace IxlaZo.Tests
             string dir = TempDir(), zip = Path.Combine(dir, "evil.zip"), target = Path.Combine(dir, "out") + "/";
             using (ZipOutputStream zos = new ZipOutputStream(File.Create(zip)) { NameTransform = null })
             {
-                foreach (string name in new[] { "../evil.txt", "good.txt" })
+                foreach (string name in new[] { "../evil.txt", "good.txt", "sub/deep.txt" })
                 {
                     zos.PutNextEntry(new ZipEntry(name));
                     byte[] data = Encoding.UTF8.GetBytes(name);
@@ -160,10 +184,14 @@ namespace IxlaZo.Tests
             }
             ZipClass.UnZip(new[] { zip, target });
             Assert.Equal("good.txt", File.ReadAllText(target + "good.txt"));
-            File.Delete(target + "good.txt");
+            Assert.Equal("sub/deep.txt", File.ReadAllText(target + "sub/deep.txt"));
+            Directory.Delete(target, true);
             ZipClass.UnZip(new[] { zip, target }, null);
             Assert.Equal("good.txt", File.ReadAllText(target + "good.txt"));
+            Assert.Equal("sub/deep.txt", File.ReadAllText(target + "sub/deep.txt"));
             Assert.False(File.Exists(Path.Combine(dir, "evil.txt")));
+            // a failure reaches the caller
+            Assert.Throws<FileNotFoundException>(() => ZipClass.UnZip(new[] { Path.Combine(dir, "gone.zip"), target }));
         }
     }
 }

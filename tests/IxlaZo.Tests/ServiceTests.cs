@@ -234,8 +234,8 @@ namespace IxlaZo.Tests
                 DataShow ds = ui.Open(Copy(folder));
                 TextBox pingjia = Ui.Get<TextBox>(ds, "tb_pingjia");
                 ui.Until(() => pingjia.Text != "");
-                Assert.Contains("※本次行程节油得分：" + Score(trip.Niuju_ZhuansuData, fs) + ".0分。", pingjia.Text);
-                Assert.Equal(Score(trip.NiuJu_zhuansuData_NDS_NDT, fs) + ".0", Ui.Get<TextBox>(ds, "textBox4").Text);
+                Assert.Contains("※本次行程节油得分：" + Score(trip.Niuju_ZhuansuData, fs).ToString("0.0") + "分。", pingjia.Text);
+                Assert.Equal(Score(trip.NiuJu_zhuansuData_NDS_NDT, fs).ToString("0.0"), Ui.Get<TextBox>(ds, "textBox4").Text);
                 Assert.Equal("配置" + folder, Ui.Get<TextBox>(ds, "tb_zcpz").Text);
             });
             Assert.Equal("MC11.44", Rows("select fdj from t_File_CM where folder='" + folder + "'").Rows[0][0]);
@@ -243,7 +243,7 @@ namespace IxlaZo.Tests
 
         /// <summary>The count-weighted mean score × 20 of the cells above 0 rpm, each looked up at its
         /// torque rounded to 10 % and rpm rounded to 100.</summary>
-        static int Score(DataTable heat, DataTable fs)
+        static decimal Score(DataTable heat, DataTable fs)
         {
             int count = 0, sum = 0;
             for (int i = 0; i < heat.Rows.Count - 1; i++)
@@ -258,7 +258,18 @@ namespace IxlaZo.Tests
                     sum += n * (r == null ? 0 : Convert.ToInt32(r["fenshu"]));
                 }
             }
-            return sum * 20 / count;
+            return (decimal)sum * 20 / count;
+        }
+
+        [Fact]
+        public void EvaluationOfATripWithoutEngineSpeedScoresZero()
+        {
+            Project trip = Trip.Make();
+            DataTable t = trip.Niuju_ZhuansuData;
+            for (int i = 0; i < t.Rows.Count - 1; i++)
+                for (int j = 1; j < t.Columns.Count - 1; j++)
+                    if (t.Columns[j].ColumnName != "0") t.Rows[i][j] = DBNull.Value;
+            Assert.Contains("※本次行程节油得分：0.0分。", Comm3.GetZongJie(trip));
         }
     }
 }

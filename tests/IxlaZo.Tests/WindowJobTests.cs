@@ -140,6 +140,39 @@ namespace IxlaZo.Tests
             });
         }
 
+        /// <summary>Samples beyond the tables' bins (speed above 120, rpm above 2400, torque above 130,
+        /// power above 500) are left out of the tables they miss, and one without a pedal value out of
+        /// the no-fuel-cut table.</summary>
+        [Fact]
+        public void NewStepsLeaveOutSamplesBeyondTheBins()
+        {
+            Ui.Run(ui =>
+            {
+                DataShow ds = ui.Open(Trip.Saved());
+                DataTable data = ds.pro.OldData;
+                Func<DataRow, bool> moving = r => (int)r["车速"] > 0, pedal = r => moving(r) && r["踏板"] != DBNull.Value && (double)r["踏板"] > 0;
+                DataRow[] rows = data.Select().Where(pedal).Take(4).ToArray();
+                rows[0]["车速"] = 130;
+                rows[1]["转速"] = 2600;
+                rows[2]["扭矩"] = 140;
+                rows[2]["功率"] = 600;
+                rows[3]["踏板"] = DBNull.Value;
+                int all = data.Rows.Count, runs = data.Select().Count(moving), pushes = data.Select().Count(pedal);
+                With<PixSettings>(ui, () => Click(ds, "toolStripButton1"), f =>
+                {
+                    F<TextBox>(f, "tb_zhuansu").Text = "100";
+                    Button(f, "确定").PerformClick();
+                });
+                Func<DataTable, int> sum = t => Enumerable.Range(0, t.Rows.Count - 1).Sum(i => Enumerable.Range(1, t.Columns.Count - 2).Sum(j => t.Rows[i][j] == DBNull.Value ? 0 : (int)t.Rows[i][j]));
+                Assert.Equal(all - 2, sum(ds.pro.Chesu_zhuansuData));
+                Assert.Equal(runs - 2, sum(ds.pro.Chesu_zhuansuData_NDS));
+                Assert.Equal(pushes - 2, sum(ds.pro.Chesu_zhuansuData_NDS_NDT));
+                Assert.Equal(all - 2, sum(ds.pro.Niuju_ZhuansuData));
+                Assert.Equal(runs - 2, sum(ds.pro.Niuju_ZhuansuData_NDS));
+                Assert.Equal(runs - 2, sum(ds.pro.gonglv_ZhuansuData_NDS));
+            });
+        }
+
         [Fact]
         public void ColourSettingsAndNumbersRedrawTheHeatMaps()
         {
@@ -158,6 +191,15 @@ namespace IxlaZo.Tests
                 Click(ds, "toolStripButton7");
                 Assert.Equal("显示点数", F<ToolStripButton>(ds, "toolStripButton7").Text);
                 Assert.NotEqual(coloured, Ui.Pixels(pb.Image));
+                // a share of the largest cell that comes to less than one sample still draws
+                pb.Image = null;
+                With<Sttings>(ui, () => Click(ds, "toolStripButton6"), f =>
+                {
+                    F<ComboBox>(f, "cb_type").SelectedIndex = 1;
+                    F<TextBox>(f, "tb_count").Text = "1";
+                    Button(f, "确定").PerformClick();
+                });
+                Assert.NotNull(pb.Image);
             });
         }
 
