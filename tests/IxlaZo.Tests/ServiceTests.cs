@@ -110,6 +110,11 @@ namespace IxlaZo.Tests
             Service.ecuinfo qr = s.GetqrInfo(fdjh);
             Assert.Equal(new[] { fdjh, "E" + fdjh, "QR" + fdjh }, new[] { qr.fdjh, qr.ecuid, qr.qrinfo });
             Assert.Null(s.GetqrInfo(fdjh + "x"));
+            Service.GetqrInfoCompletedEventArgs qr2 = null;
+            s.GetqrInfoCompleted += (o, e) => qr2 = e;
+            s.GetqrInfoAsync(fdjh);
+            Assert.True(SpinWait.SpinUntil(() => qr2 != null, 30000));
+            Assert.Equal("QR" + fdjh, qr2.Result.qrinfo);
 
             Service.getbxkinfoCompletedEventArgs got = null;
             s.getbxkinfoCompleted += (o, e) => got = e;
