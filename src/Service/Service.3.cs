@@ -14,158 +14,158 @@ namespace IxlaZo.Service {
         public event query_cbcuprecldCompletedEventHandler query_cbcuprecldCompleted {
             // Each event owns a distinct field. Pointing two events at the same field would merge
             // their subscriber lists.
-            add { ChangeHandler(ref this.dg, value, true); }
-            remove { ChangeHandler(ref this.dg, value, false); }
+            add { ChangeHandler(ref this.query_cbcuprecldCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_cbcuprecldCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_cjh_configCompletedEventHandler query_cjh_configCompleted {
-            add { ChangeHandler(ref this.dh, value, true); }
-            remove { ChangeHandler(ref this.dh, value, false); }
+            add { ChangeHandler(ref this.query_cjh_configCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_cjh_configCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_cbcuPFileInfoCompletedEventHandler query_cbcuPFileInfoCompleted {
-            add { ChangeHandler(ref this.di, value, true); }
-            remove { ChangeHandler(ref this.di, value, false); }
+            add { ChangeHandler(ref this.query_cbcuPFileInfoCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_cbcuPFileInfoCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_PFileInfo_fdjhCompletedEventHandler query_PFileInfo_fdjhCompleted {
-            add { ChangeHandler(ref this.dj, value, true); }
-            remove { ChangeHandler(ref this.dj, value, false); }
+            add { ChangeHandler(ref this.query_PFileInfo_fdjhCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_PFileInfo_fdjhCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event InsertUpdate_dangan2CompletedEventHandler InsertUpdate_dangan2Completed {
-            add { ChangeHandler(ref this.dk, value, true); }
-            remove { ChangeHandler(ref this.dk, value, false); }
+            add { ChangeHandler(ref this.InsertUpdate_dangan2CompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.InsertUpdate_dangan2CompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event GetShouQuanFileCompletedEventHandler GetShouQuanFileCompleted {
-            add { ChangeHandler(ref this.dl, value, true); }
-            remove { ChangeHandler(ref this.dl, value, false); }
+            add { ChangeHandler(ref this.GetShouQuanFileCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.GetShouQuanFileCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event GetShouQuanFile2CompletedEventHandler GetShouQuanFile2Completed {
-            add { ChangeHandler(ref this.dm, value, true); }
-            remove { ChangeHandler(ref this.dm, value, false); }
+            add { ChangeHandler(ref this.GetShouQuanFile2CompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.GetShouQuanFile2CompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event UPdateCertDataBJCompletedEventHandler UPdateCertDataBJCompleted {
-            add { ChangeHandler(ref this.dn, value, true); }
-            remove { ChangeHandler(ref this.dn, value, false); }
+            add { ChangeHandler(ref this.UPdateCertDataBJCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.UPdateCertDataBJCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event GetPackPFileCompletedEventHandler GetPackPFileCompleted {
-            add { ChangeHandler(ref this.dp, value, true); }
-            remove { ChangeHandler(ref this.dp, value, false); }
+            add { ChangeHandler(ref this.GetPackPFileCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.GetPackPFileCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event UploadSetupFileCompletedEventHandler UploadSetupFileCompleted {
-            add { ChangeHandler(ref this.dq, value, true); }
-            remove { ChangeHandler(ref this.dq, value, false); }
+            add { ChangeHandler(ref this.UploadSetupFileCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.UploadSetupFileCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event oplog_insert_newCompletedEventHandler oplog_insert_newCompleted {
-            add { ChangeHandler(ref this.du, value, true); }
-            remove { ChangeHandler(ref this.du, value, false); }
+            add { ChangeHandler(ref this.oplog_insert_newCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.oplog_insert_newCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event UpdateInsert_CRPFileCompletedEventHandler UpdateInsert_CRPFileCompleted {
-            add { ChangeHandler(ref this.dw, value, true); }
-            remove { ChangeHandler(ref this.dw, value, false); }
+            add { ChangeHandler(ref this.UpdateInsert_CRPFileCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.UpdateInsert_CRPFileCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event ZhangqiuUpdateInsert_CRPFileCompletedEventHandler ZhangqiuUpdateInsert_CRPFileCompleted {
-            add { ChangeHandler(ref this.dx, value, true); }
-            remove { ChangeHandler(ref this.dx, value, false); }
+            add { ChangeHandler(ref this.ZhangqiuUpdateInsert_CRPFileCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.ZhangqiuUpdateInsert_CRPFileCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_PfileAndOrdernoCompletedEventHandler query_PfileAndOrdernoCompleted {
-            add { ChangeHandler(ref this.dy, value, true); }
-            remove { ChangeHandler(ref this.dy, value, false); }
+            add { ChangeHandler(ref this.query_PfileAndOrdernoCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_PfileAndOrdernoCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event CBFileCompletedEventHandler CBFileCompleted {
-            add { ChangeHandler(ref this.dz, value, true); }
-            remove { ChangeHandler(ref this.dz, value, false); }
+            add { ChangeHandler(ref this.CBFileCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.CBFileCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event CBFileNewCompletedEventHandler CBFileNewCompleted {
-            add { ChangeHandler(ref this.ea, value, true); }
-            remove { ChangeHandler(ref this.ea, value, false); }
+            add { ChangeHandler(ref this.CBFileNewCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.CBFileNewCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event upload_amtsoftCompletedEventHandler upload_amtsoftCompleted {
-            add { ChangeHandler(ref this.eb, value, true); }
-            remove { ChangeHandler(ref this.eb, value, false); }
+            add { ChangeHandler(ref this.upload_amtsoftCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.upload_amtsoftCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event insertUpdate_computerCompletedEventHandler insertUpdate_computerCompleted {
-            add { ChangeHandler(ref this.ec, value, true); }
-            remove { ChangeHandler(ref this.ec, value, false); }
+            add { ChangeHandler(ref this.insertUpdate_computerCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.insertUpdate_computerCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_car_infosCompletedEventHandler query_car_infosCompleted {
-            add { ChangeHandler(ref this.ed, value, true); }
-            remove { ChangeHandler(ref this.ed, value, false); }
+            add { ChangeHandler(ref this.query_car_infosCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_car_infosCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_gps_dataCompletedEventHandler query_gps_dataCompleted {
-            add { ChangeHandler(ref this.ee, value, true); }
-            remove { ChangeHandler(ref this.ee, value, false); }
+            add { ChangeHandler(ref this.query_gps_dataCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_gps_dataCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event query_gps_data_newCompletedEventHandler query_gps_data_newCompleted {
-            add { ChangeHandler(ref this.ef, value, true); }
-            remove { ChangeHandler(ref this.ef, value, false); }
+            add { ChangeHandler(ref this.query_gps_data_newCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.query_gps_data_newCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event get_all_infoPW08CompletedEventHandler get_all_infoPW08Completed {
-            add { ChangeHandler(ref this.eg, value, true); }
-            remove { ChangeHandler(ref this.eg, value, false); }
+            add { ChangeHandler(ref this.get_all_infoPW08CompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.get_all_infoPW08CompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event get_all_infovalues08CompletedEventHandler get_all_infovalues08Completed {
-            add { ChangeHandler(ref this.eh, value, true); }
-            remove { ChangeHandler(ref this.eh, value, false); }
+            add { ChangeHandler(ref this.get_all_infovalues08CompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.get_all_infovalues08CompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event insert_PFileFlashLogCompletedEventHandler insert_PFileFlashLogCompleted {
-            add { ChangeHandler(ref this.ei, value, true); }
-            remove { ChangeHandler(ref this.ei, value, false); }
+            add { ChangeHandler(ref this.insert_PFileFlashLogCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.insert_PFileFlashLogCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event insert_PreFlashCompletedEventHandler insert_PreFlashCompleted {
-            add { ChangeHandler(ref this.ej, value, true); }
-            remove { ChangeHandler(ref this.ej, value, false); }
+            add { ChangeHandler(ref this.insert_PreFlashCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.insert_PreFlashCompletedEvent, value, false); }
         }
         
         /// <remarks/>
         public event insert_bcuvcu_configCompletedEventHandler insert_bcuvcu_configCompleted {
-            add { ChangeHandler(ref this.ek, value, true); }
-            remove { ChangeHandler(ref this.ek, value, false); }
+            add { ChangeHandler(ref this.insert_bcuvcu_configCompletedEvent, value, true); }
+            remove { ChangeHandler(ref this.insert_bcuvcu_configCompletedEvent, value, false); }
         }
         
         /// <remarks/>

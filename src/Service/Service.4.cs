@@ -57,57 +57,57 @@ namespace IxlaZo.Service {
         
         private update_kvalueconfigCompletedEventHandler update_kvalueconfigCompletedEvent;
         
-        private query_cbcuprecldCompletedEventHandler dg;
+        private query_cbcuprecldCompletedEventHandler query_cbcuprecldCompletedEvent;
         
-        private query_cjh_configCompletedEventHandler dh;
+        private query_cjh_configCompletedEventHandler query_cjh_configCompletedEvent;
         
-        private query_cbcuPFileInfoCompletedEventHandler di;
+        private query_cbcuPFileInfoCompletedEventHandler query_cbcuPFileInfoCompletedEvent;
         
-        private query_PFileInfo_fdjhCompletedEventHandler dj;
+        private query_PFileInfo_fdjhCompletedEventHandler query_PFileInfo_fdjhCompletedEvent;
         
-        private InsertUpdate_dangan2CompletedEventHandler dk;
+        private InsertUpdate_dangan2CompletedEventHandler InsertUpdate_dangan2CompletedEvent;
         
-        private GetShouQuanFileCompletedEventHandler dl;
+        private GetShouQuanFileCompletedEventHandler GetShouQuanFileCompletedEvent;
         
-        private GetShouQuanFile2CompletedEventHandler dm;
+        private GetShouQuanFile2CompletedEventHandler GetShouQuanFile2CompletedEvent;
         
-        private UPdateCertDataBJCompletedEventHandler dn;
+        private UPdateCertDataBJCompletedEventHandler UPdateCertDataBJCompletedEvent;
         
-        private GetPackPFileCompletedEventHandler dp;
+        private GetPackPFileCompletedEventHandler GetPackPFileCompletedEvent;
         
-        private UploadSetupFileCompletedEventHandler dq;
+        private UploadSetupFileCompletedEventHandler UploadSetupFileCompletedEvent;
         
-        private oplog_insert_newCompletedEventHandler du;
+        private oplog_insert_newCompletedEventHandler oplog_insert_newCompletedEvent;
         
-        private UpdateInsert_CRPFileCompletedEventHandler dw;
+        private UpdateInsert_CRPFileCompletedEventHandler UpdateInsert_CRPFileCompletedEvent;
         
-        private ZhangqiuUpdateInsert_CRPFileCompletedEventHandler dx;
+        private ZhangqiuUpdateInsert_CRPFileCompletedEventHandler ZhangqiuUpdateInsert_CRPFileCompletedEvent;
         
-        private query_PfileAndOrdernoCompletedEventHandler dy;
+        private query_PfileAndOrdernoCompletedEventHandler query_PfileAndOrdernoCompletedEvent;
         
-        private CBFileCompletedEventHandler dz;
+        private CBFileCompletedEventHandler CBFileCompletedEvent;
         
-        private CBFileNewCompletedEventHandler ea;
+        private CBFileNewCompletedEventHandler CBFileNewCompletedEvent;
         
-        private upload_amtsoftCompletedEventHandler eb;
+        private upload_amtsoftCompletedEventHandler upload_amtsoftCompletedEvent;
         
-        private insertUpdate_computerCompletedEventHandler ec;
+        private insertUpdate_computerCompletedEventHandler insertUpdate_computerCompletedEvent;
         
-        private query_car_infosCompletedEventHandler ed;
+        private query_car_infosCompletedEventHandler query_car_infosCompletedEvent;
         
-        private query_gps_dataCompletedEventHandler ee;
+        private query_gps_dataCompletedEventHandler query_gps_dataCompletedEvent;
         
-        private query_gps_data_newCompletedEventHandler ef;
+        private query_gps_data_newCompletedEventHandler query_gps_data_newCompletedEvent;
         
-        private get_all_infoPW08CompletedEventHandler eg;
+        private get_all_infoPW08CompletedEventHandler get_all_infoPW08CompletedEvent;
         
-        private get_all_infovalues08CompletedEventHandler eh;
+        private get_all_infovalues08CompletedEventHandler get_all_infovalues08CompletedEvent;
         
-        private insert_PFileFlashLogCompletedEventHandler ei;
+        private insert_PFileFlashLogCompletedEventHandler insert_PFileFlashLogCompletedEvent;
         
-        private insert_PreFlashCompletedEventHandler ej;
+        private insert_PreFlashCompletedEventHandler insert_PreFlashCompletedEvent;
         
-        private insert_bcuvcu_configCompletedEventHandler ek;
+        private insert_bcuvcu_configCompletedEventHandler insert_bcuvcu_configCompletedEvent;
         
         /// <remarks/>
         public void getbxkinfoAsync(string bxkid, object userState) {
