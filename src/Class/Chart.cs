@@ -263,10 +263,9 @@ namespace IxlaZo.Class
         /// <param name="zhuansu"></param>
         /// <param name="dangweo"></param>
         /// <returns></returns>
-        private int getdangweiSuBi(int zhuansu, int dangweo)
+        private int getdangweiChesu(int zhuansu, int dangweo)
         {
             double subi = 0;
-            int ret = 0;
 
             foreach (DataRow dr in bsxdt.Rows)
             {
@@ -280,8 +279,7 @@ namespace IxlaZo.Class
             // result down to an even number so it can line up with row labels that use an even
             // step. If the gear is not found, subi stays 0 and the division gives infinity before
             // the int cast.
-            ret = (int)(zhuansu * 60 / subi / qiaosibi * zhouchang / 1000 / 2) * 2;
-            return ret;
+            return (int)(zhuansu * 60 / subi / qiaosibi * zhouchang / 1000 / 2) * 2;
         }
 
         /// <summary>
@@ -453,13 +451,11 @@ namespace IxlaZo.Class
 
                 if (Data.Rows.Count > 0)
                 {
-                    int width1 = 0;
                     // Trimming and totals are done in place on the caller's table before any
                     // measuring. This means later cell sizes use the trimmed row and column
                     // counts.
                     ClearNullRows(Data, WTX);
-                    width1 = pb.Width;
-                    Bitmap image2 = new Bitmap(width1, pb.Height);
+                    Bitmap image2 = new Bitmap(pb.Width, pb.Height);
                     width = image2.Width;
                     height = image2.Height;
                     Graphics g = Graphics.FromImage(image2);
@@ -478,19 +474,19 @@ namespace IxlaZo.Class
                     // with 16 columns gives 50 px per column.
                     decimal ColumnsWidth = decimal.Parse((width - LinePianyi * 2).ToString()) / decimal.Parse(Data.Columns.Count.ToString());
 
-                    decimal upPianyi = new decimal(0);;
+                    decimal exactRowHeight = new decimal(0);;
                     if (Data.Rows.Count > 0)
                     {
-                        upPianyi = decimal.Parse((height - LinePianyi * 2).ToString()) / decimal.Parse((Data.Rows.Count).ToString());
+                        exactRowHeight = decimal.Parse((height - LinePianyi * 2).ToString()) / decimal.Parse((Data.Rows.Count).ToString());
                     }
                     else
                     {
                         return;
                     }
 
-                    // Despite its name, left is the row height in pixels. For example, 525 px high
+                    // rowHeight is the row height in pixels. For example, 525 px high
                     // with 20 rows gives (525 - 50) / 20 = 23.75, which rounds to 24.
-                    int left = (int)Math.Round(upPianyi, 0);
+                    int rowHeight = (int)Math.Round(exactRowHeight, 0);
                     int Width = (int)Math.Round(ColumnsWidth, 0);
                     int MaxValue = 0;
                     // The colour scale maximum covers only data cells. The last row and the last
@@ -538,8 +534,8 @@ namespace IxlaZo.Class
                             {
 
                                 myBrush = new SolidBrush(GetColor(int.Parse(Data.Rows[i][j].ToString()), MaxValue));
-                                g.FillRectangle(myBrush, LinePianyi + j * Width, LinePianyi + i * left, Width, left);
-                                Rectangle rectangle = new Rectangle(LinePianyi + j * Width, LinePianyi + i * left, Width, left);
+                                g.FillRectangle(myBrush, LinePianyi + j * Width, LinePianyi + i * rowHeight, Width, rowHeight);
+                                Rectangle rectangle = new Rectangle(LinePianyi + j * Width, LinePianyi + i * rowHeight, Width, rowHeight);
                                 //单元格中文字居中显示，判断是否显示
                                 if (ShowNum)
                                 {
@@ -552,7 +548,7 @@ namespace IxlaZo.Class
                             // is at least one data row.
                             sf.Alignment = StringAlignment.Near;
                             XBrush = new SolidBrush(GetColorXY(int.Parse(Data.Rows[Data.Rows.Count - 1][j].ToString()), MaxY));
-                            Rectangle rectangle3 = new Rectangle(LinePianyi + j * Width, LinePianyi + (Data.Rows.Count - 1) * left, Width, left);
+                            Rectangle rectangle3 = new Rectangle(LinePianyi + j * Width, LinePianyi + (Data.Rows.Count - 1) * rowHeight, Width, rowHeight);
                             g.FillRectangle(XBrush, rectangle3);
                             g.DrawString(Data.Rows[Data.Rows.Count - 1][j].ToString(), font, FontBrush, rectangle3, sf);
                         }
@@ -560,8 +556,8 @@ namespace IxlaZo.Class
                         // The row-total cell is two columns wide, so it runs past the grid's right
                         // edge by one column width.
                         XBrush = new SolidBrush(GetColorXY(int.Parse(Data.Rows[i][Data.Columns.Count - 1].ToString()), MaxX));
-                        Rectangle rectangle2 = new Rectangle(LinePianyi + (Data.Columns.Count - 1) * Width, LinePianyi + i * left,
-                            Width * 2, left);
+                        Rectangle rectangle2 = new Rectangle(LinePianyi + (Data.Columns.Count - 1) * Width, LinePianyi + i * rowHeight,
+                            Width * 2, rowHeight);
                         g.FillRectangle(XBrush, rectangle2);
                         g.DrawString(Data.Rows[i][Data.Columns.Count - 1].ToString(), font, FontBrush, rectangle2, sf);
                     }
@@ -583,14 +579,14 @@ namespace IxlaZo.Class
                                 // gear changes. The ellipse sits at column 9 and is 1.5 rows tall.
                                 if (idangwei > 5)
                                 {
-                                    Rectangle rec = new Rectangle(LinePianyi + 9 * Width, LinePianyi + i * left, Width, (int)(left * 1.5));
+                                    Rectangle rec = new Rectangle(LinePianyi + 9 * Width, LinePianyi + i * rowHeight, Width, (int)(rowHeight * 1.5));
                                     g.DrawEllipse(Mypen3, rec);
-                                    //根据当前转速和挡位  求出当前应是的转速
-                                    int ss = getdangweiSuBi(int.Parse(Data.Columns[Data.Columns.Count - 2].ColumnName), idangwei);
+                                    //根据当前转速和挡位  求出当前应是的车速
+                                    int chesu = getdangweiChesu(int.Parse(Data.Columns[Data.Columns.Count - 2].ColumnName), idangwei);
                                     int lines = 0;
                                     for (int j = 0; j < Data.Rows.Count - 1; j++)
                                     {
-                                        if (ss == int.Parse(Data.Rows[j][0].ToString()))
+                                        if (chesu == int.Parse(Data.Rows[j][0].ToString()))
                                         {
                                             lines = j;
                                             break;
@@ -602,10 +598,10 @@ namespace IxlaZo.Class
                                     // above the grid. A true match on row 0 also ends up here.
                                     if (lines == 0)
                                     {
-                                        lines = -(ss - int.Parse(Data.Rows[0][0].ToString())) / bubu;
+                                        lines = -(chesu - int.Parse(Data.Rows[0][0].ToString())) / bubu;
                                     }
                                     //斜线线条
-                                    g.DrawLine(Mypen4_Line1, (float)rec.X, (float)rec.Y + left, LinePianyi + (Data.Columns.Count - 2) * Width, LinePianyi + lines * left);
+                                    g.DrawLine(Mypen4_Line1, (float)rec.X, (float)rec.Y + rowHeight, LinePianyi + (Data.Columns.Count - 2) * Width, LinePianyi + lines * rowHeight);
 
                                     sf.Alignment = StringAlignment.Center;
                                     sf.LineAlignment = StringAlignment.Center;
@@ -619,13 +615,13 @@ namespace IxlaZo.Class
                     sf.Alignment = StringAlignment.Center;
                     for (int i = 0; i < Data.Rows.Count + 1; i++)
                     {
-                        g.DrawLine(Mypen, LinePianyi + Width, LinePianyi + left * i, LinePianyi +
-                            Width * Data.Columns.Count, LinePianyi + left * i);
+                        g.DrawLine(Mypen, LinePianyi + Width, LinePianyi + rowHeight * i, LinePianyi +
+                            Width * Data.Columns.Count, LinePianyi + rowHeight * i);
                     }
                     // The red line under the total row ends one column past the grid. This covers
                     // the extra width of the row-total cells.
-                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi + left * (Data.Rows.Count), LinePianyi + Width * (Data.Columns.Count + 1),
-                        LinePianyi + left * (Data.Rows.Count));
+                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi + rowHeight * (Data.Rows.Count), LinePianyi + Width * (Data.Columns.Count + 1),
+                        LinePianyi + rowHeight * (Data.Rows.Count));
                     //绘制图形顶部名称
 
                     sf.Alignment = StringAlignment.Near;
@@ -638,7 +634,7 @@ namespace IxlaZo.Class
                         {
                             //绘制竖线
                             g.DrawLine(Mypen, LinePianyi + Width * i, LinePianyi, LinePianyi + Width * (i), LinePianyi +
-                                left * Data.Rows.Count);
+                                rowHeight * Data.Rows.Count);
 
                         }
                         if (i < Data.Columns.Count)//+1是因为 多了个 计数
@@ -655,22 +651,22 @@ namespace IxlaZo.Class
                                     if (ist % 100 == 0)
                                     {
                                         //横轴顶部名称
-                                        Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + left * Data.Rows.Count,
-                                            Width * 4, left * 2);
+                                        Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + rowHeight * Data.Rows.Count,
+                                            Width * 4, rowHeight * 2);
                                         g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
                                         //横轴底部名称
-                                        rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, left * 2);
+                                        rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, rowHeight * 2);
                                         g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
                                     }
                                 }
                                 else
                                 {
                                     //横轴顶部名称
-                                    Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + left * Data.Rows.Count,
-                                        Width * 4, left * 2);
+                                    Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + rowHeight * Data.Rows.Count,
+                                        Width * 4, rowHeight * 2);
                                     g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
                                     //横轴底部名称
-                                    rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, left * 2);
+                                    rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, rowHeight * 2);
                                     g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
 
                                 }
@@ -680,7 +676,7 @@ namespace IxlaZo.Class
                         }
 
                     }
-                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi, LinePianyi + Width, LinePianyi + left * (Data.Rows.Count));
+                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi, LinePianyi + Width, LinePianyi + rowHeight * (Data.Rows.Count));
                     //绘制左边底部文字
                     for (int i = 0; i < Data.Rows.Count - 1; i++)
                     {
@@ -688,14 +684,14 @@ namespace IxlaZo.Class
                         // label box is two rows tall so the text has room.
                         if (Gpcount % 2 == 0)
                         {
-                            Rectangle rectangle = new Rectangle(LinePianyi - 10, LinePianyi + i * left, Width * 2, left * 2);
+                            Rectangle rectangle = new Rectangle(LinePianyi - 10, LinePianyi + i * rowHeight, Width * 2, rowHeight * 2);
                             g.DrawString(Data.Rows[i][0].ToString(), GPfont, FontBrush, rectangle, sf);
                         }
                         Gpcount = Gpcount + 1;
                     }
 
                     sf.Alignment = StringAlignment.Near;
-                    Rectangle recGp = new Rectangle(0, LinePianyi, LinePianyi, left * Data.Rows.Count);
+                    Rectangle recGp = new Rectangle(0, LinePianyi, LinePianyi, rowHeight * Data.Rows.Count);
                     g.DrawString(YTitle, Tfont, FontBrush, recGp, sf);
 
                     sf.Alignment = StringAlignment.Near;
@@ -741,7 +737,7 @@ namespace IxlaZo.Class
                             // Pixels per torque unit: the highest full-load torque is set to fill
                             // the data rows. A torque row of all blanks leaves maxzhi at 0, and
                             // the division gives infinity.
-                            double decs = (left * (Data.Rows.Count - 1)) / double.Parse((maxzhi).ToString());
+                            double decs = (rowHeight * (Data.Rows.Count - 1)) / double.Parse((maxzhi).ToString());
                             // The x-scale spans Columns.Count - 4 column widths over (top speed -
                             // 550). A top speed of exactly 550 divides by zero.
                             double decs2 = (Width * (Data.Columns.Count - 4)) / double.Parse((maxzhi2 - 550).ToString());
@@ -759,8 +755,8 @@ namespace IxlaZo.Class
                                     // Y grows downward, so torque is measured up from the bottom
                                     // edge, minus one row and the margin, which is the top of the
                                     // total row.
-                                    double y1 = (height) - ls_maxy1 * decs - left - LinePianyi;
-                                    double y2 = (height) - ls_maxy2 * decs - left - LinePianyi;
+                                    double y1 = (height) - ls_maxy1 * decs - rowHeight - LinePianyi;
+                                    double y2 = (height) - ls_maxy2 * decs - rowHeight - LinePianyi;
 
                                     double x1 = Width * 2 + LinePianyi + decs2 * (Convert.ToDouble(wanyou.Columns[j - 1].ColumnName) - 550);
                                     double x2 = Width * 2 + LinePianyi + decs2 * (Convert.ToDouble(wanyou.Columns[j].ColumnName) - 550);
@@ -811,20 +807,20 @@ namespace IxlaZo.Class
                                 dt = Comm.GetSingleFromFile(tempfilename);
                                 // These are the contour levels drawn. A table row joins a level
                                 // when its rounded youliang equals it exactly.
-                                int[] niu = { 186, 187, 188, 190, 195, 200, 210, 220, 240 };
+                                int[] youliangs = { 186, 187, 188, 190, 195, 200, 210, 220, 240 };
                                 int yl = 0;
                                 int maxzhi3 = int.Parse(Data.Columns[Data.Columns.Count - 2].ToString());
-                                double dec1 = (left * (Data.Rows.Count - 1)) / double.Parse((this.CanKaoNiuju).ToString());
+                                double dec1 = (rowHeight * (Data.Rows.Count - 1)) / double.Parse((this.CanKaoNiuju).ToString());
                                 double dec2 = (Width * (Data.Columns.Count - 3)) / double.Parse((maxzhi3 - 550).ToString());
-                                Point currentPoint = new Point(0, 0);
+                                Point firstPoint = new Point(0, 0);
                                 Point drawPoint;
                                 double y11 = 0.00;
                                 double y22 = 0.00;
                                 double x11 = 0.00;
                                 List<DataTable> dtList = new List<DataTable>();
-                                foreach (int niu1 in niu)
+                                foreach (int youliang in youliangs)
                                 {
-                                    currentPoint = new Point(0, 0);
+                                    firstPoint = new Point(0, 0);
                                     DataTable dstemp = new DataTable();
                                     DataColumn dcs = new DataColumn("zhuansu");
                                     dstemp.Columns.Add(dcs);
@@ -846,7 +842,7 @@ namespace IxlaZo.Class
                                         {
                                             yl = (int)(Math.Round(double.Parse(dr_tx["youliang"].ToString()) / 10, 0) * 10);
                                         }
-                                        if (yl == niu1)
+                                        if (yl == youliang)
                                         {
                                             DataRow dr1 = dstemp.NewRow();
                                             dr1["niuju"] = dr_tx["niuju"];
@@ -861,19 +857,19 @@ namespace IxlaZo.Class
                                     // sort is numeric. The level is stored as the table name and
                                     // is used below as the label and for the closing test.
                                     DataTable tempdt = dv.ToTable();
-                                    tempdt.TableName = niu1.ToString();
+                                    tempdt.TableName = youliang.ToString();
                                     dtList.Add(tempdt);
                                 }
                                 foreach (DataTable tempdt in dtList)
                                 {
-                                    currentPoint = new Point(0, 0);
+                                    firstPoint = new Point(0, 0);
                                     List<Point> pList = new List<Point>();
                                     // Every torque is shifted up by _canPianyi before scaling.
                                     // This offset is 200 for MC11, 0 for MC13 and 150 for MC07. A
                                     // level with no matching rows throws here on Rows[0], and the
                                     // whole draw is abandoned.
                                     y11 = Convert.ToDouble(tempdt.Rows[0]["niuju"].ToString()) + _canPianyi;
-                                    y22 = (height) - y11 * dec1 - left - LinePianyi;
+                                    y22 = (height) - y11 * dec1 - rowHeight - LinePianyi;
                                     // The x origin here is Width * 2, the same as the full-load
                                     // curve, but dec2 spans Columns.Count - 3 widths instead of -
                                     // 4. The two curves therefore do not share an x-scale.
@@ -888,18 +884,18 @@ namespace IxlaZo.Class
                                     foreach (DataRow dr_line in tempdt.Rows)
                                     {
                                         y11 = Convert.ToDouble(dr_line["niuju"].ToString()) + _canPianyi;
-                                        y22 = (height) - y11 * dec1 - left - LinePianyi;
+                                        y22 = (height) - y11 * dec1 - rowHeight - LinePianyi;
                                         x11 = Width * 2 + LinePianyi + dec2 * (Convert.ToDouble(dr_line["zhuansu"].ToString()) - 550);
                                         drawPoint.X = (int)x11;
                                         drawPoint.Y = (int)y22;
                                         pList.Add(drawPoint);
-                                        // currentPoint keeps the first point, so the curve can be
+                                        // firstPoint keeps the first point, so the curve can be
                                         // closed. A point that lands exactly at (0,0) would not
                                         // count as set.
-                                        if (currentPoint.X == 0 && currentPoint.Y == 0)
+                                        if (firstPoint.X == 0 && firstPoint.Y == 0)
                                         {
-                                            currentPoint.X = drawPoint.X;
-                                            currentPoint.Y = drawPoint.Y;
+                                            firstPoint.X = drawPoint.X;
+                                            firstPoint.Y = drawPoint.Y;
                                         }
                                     }
                                     // Levels up to 195 are drawn as closed loops by returning to
@@ -907,7 +903,7 @@ namespace IxlaZo.Class
                                     // branch below closes only levels under 185.
                                     if (int.Parse(tempdt.TableName) <= 195)
                                     {
-                                        pList.Add(currentPoint);
+                                        pList.Add(firstPoint);
                                     }
                                     g.DrawCurve(Mypen_Curve, pList.ToArray());
                                 }
@@ -915,20 +911,20 @@ namespace IxlaZo.Class
                             else if (System.IO.File.Exists(tempfilename) && FDJ.Substring(0, 4) == "MC13")
                             {
                                 dt = Comm.GetSingleFromFile(tempfilename);
-                                int[] niu = { 183,185, 190, 195, 200, 210 };
+                                int[] youliangs = { 183,185, 190, 195, 200, 210 };
                                 int yl = 0;
                                 int maxzhi3 = int.Parse(Data.Columns[Data.Columns.Count - 2].ToString());
-                                double dec1 = (left * (Data.Rows.Count - 1)) / double.Parse((this.CanKaoNiuju).ToString());
+                                double dec1 = (rowHeight * (Data.Rows.Count - 1)) / double.Parse((this.CanKaoNiuju).ToString());
                                 double dec2 = (Width * (Data.Columns.Count - 3)) / double.Parse((maxzhi3 - 550).ToString());
-                                Point currentPoint = new Point(0, 0);
+                                Point firstPoint = new Point(0, 0);
                                 Point drawPoint;
                                 double y11 = 0.00;
                                 double y22 = 0.00;
                                 double x11 = 0.00;
                                 List<DataTable> dtList = new List<DataTable>();
-                                foreach (int niu1 in niu)
+                                foreach (int youliang in youliangs)
                                 {
-                                    currentPoint = new Point(0, 0);
+                                    firstPoint = new Point(0, 0);
                                     DataTable dstemp = new DataTable();
                                     DataColumn dcs = new DataColumn("zhuansu");
                                     dstemp.Columns.Add(dcs);
@@ -950,7 +946,7 @@ namespace IxlaZo.Class
                                         {
                                             yl = (int)(Math.Round(double.Parse(dr_tx["youliang"].ToString()) / 10, 0) * 10);
                                         }
-                                        if (yl == niu1)
+                                        if (yl == youliang)
                                         {
                                             DataRow dr1 = dstemp.NewRow();
                                             dr1["niuju"] = dr_tx["niuju"];
@@ -962,15 +958,15 @@ namespace IxlaZo.Class
                                     DataView dv = dstemp.DefaultView;
                                     dv.Sort = "xh";
                                     DataTable tempdt = dv.ToTable();
-                                    tempdt.TableName = niu1.ToString();
+                                    tempdt.TableName = youliang.ToString();
                                     dtList.Add(tempdt);
                                 }
                                 foreach (DataTable tempdt in dtList)
                                 {
-                                    currentPoint = new Point(0, 0);
+                                    firstPoint = new Point(0, 0);
                                     List<Point> pList = new List<Point>();
                                     y11 = Convert.ToDouble(tempdt.Rows[0]["niuju"].ToString()) + _canPianyi;
-                                    y22 = (height) - y11 * dec1 - left - LinePianyi;
+                                    y22 = (height) - y11 * dec1 - rowHeight - LinePianyi;
                                     x11 = Width * 2 + LinePianyi + dec2 * (Convert.ToDouble(tempdt.Rows[0]["zhuansu"].ToString()) - 550);
                                     drawPoint = new Point();
                                     drawPoint.X = (int)x11;
@@ -980,20 +976,20 @@ namespace IxlaZo.Class
                                     foreach (DataRow dr_line in tempdt.Rows)
                                     {
                                         y11 = Convert.ToDouble(dr_line["niuju"].ToString()) + _canPianyi;
-                                        y22 = (height) - y11 * dec1 - left - LinePianyi;
+                                        y22 = (height) - y11 * dec1 - rowHeight - LinePianyi;
                                         x11 = Width * 2 + LinePianyi + dec2 * (Convert.ToDouble(dr_line["zhuansu"].ToString()) - 550);
                                         drawPoint.X = (int)x11;
                                         drawPoint.Y = (int)y22;
                                         pList.Add(drawPoint);
-                                        if (currentPoint.X == 0 && currentPoint.Y == 0)
+                                        if (firstPoint.X == 0 && firstPoint.Y == 0)
                                         {
-                                            currentPoint.X = drawPoint.X;
-                                            currentPoint.Y = drawPoint.Y;
+                                            firstPoint.X = drawPoint.X;
+                                            firstPoint.Y = drawPoint.Y;
                                         }
                                     }
                                     if (int.Parse(tempdt.TableName) < 185)
                                     {
-                                        pList.Add(currentPoint);
+                                        pList.Add(firstPoint);
                                     }
                                     g.DrawCurve(Mypen_Curve, pList.ToArray());
                                 }
@@ -1008,9 +1004,6 @@ namespace IxlaZo.Class
                 }
                 else
                 {
-                    // DrawAllChart_PingFen colours each cell from the web-service score at its
-                    // rounded torque and speed. It returns the score at the given operating point,
-                    // or 0 on any failure.
                     Bitmap image = new Bitmap(20, 20);
                     return;
                 }
@@ -1036,7 +1029,7 @@ namespace IxlaZo.Class
                 // below.
                 FenShhuDT = fw.get_all_infoPW10018("select nj,fenshu,zs from sbh_fs_new where fdj='" + (fdj ?? "").Replace("'", "''") + "'").Tables[0];
 
-                int kehuInfo = 0;
+                int fenshu = 0;
 
                 if (pb.Width == 0 || pb.Height == 0) return 0;
 
@@ -1046,9 +1039,7 @@ namespace IxlaZo.Class
 
                 if (Data.Rows.Count > 0)
                 {
-                    int width1 = 0;
-                    width1 = pb.Width;
-                    Bitmap image2 = new Bitmap(width1, pb.Height);
+                    Bitmap image2 = new Bitmap(pb.Width, pb.Height);
                     width = image2.Width;
                     height = image2.Height;
                     Graphics g = Graphics.FromImage(image2);
@@ -1061,17 +1052,17 @@ namespace IxlaZo.Class
                     Mypen.DashPattern = dashValues;
                     decimal ColumnsWidth = decimal.Parse((width - LinePianyi * 2).ToString()) / decimal.Parse(Data.Columns.Count.ToString());
 
-                    decimal upPianyi = new decimal(0);;
+                    decimal exactRowHeight = new decimal(0);;
                     if (Data.Rows.Count > 0)
                     {
-                        upPianyi = decimal.Parse((height - LinePianyi * 2).ToString()) / decimal.Parse((Data.Rows.Count).ToString());
+                        exactRowHeight = decimal.Parse((height - LinePianyi * 2).ToString()) / decimal.Parse((Data.Rows.Count).ToString());
                     }
                     else
                     {
                         return 0;
                     }
 
-                    int left = (int)Math.Round(upPianyi, 0);
+                    int rowHeight = (int)Math.Round(exactRowHeight, 0);
                     int Width = (int)Math.Round(ColumnsWidth, 0);
                     int MaxValue = 0;
                     for (int i = 0; i < Data.Rows.Count - 1; i++)
@@ -1105,8 +1096,8 @@ namespace IxlaZo.Class
                     // The operating point is floored to a multiple of 10 for torque and 100 for
                     // speed, to match the score table's keys. For example, 1437 N·m and 1268 rpm
                     // become 1430 and 1200.
-                    niuju = (int)((int)niuju/10)*10;
-                    zhuansu = (int)((int)zhuansu / 100) * 100;
+                    niuju = (niuju/10)*10;
+                    zhuansu = (zhuansu / 100) * 100;
 
                     //单元格中文字居中显示，纵轴和横轴
                     StringFormat sf = new StringFormat();
@@ -1119,8 +1110,8 @@ namespace IxlaZo.Class
                     {
                         for (int j = 1; j < Data.Columns.Count - 1; j++)
                         {
-                            niaojufen = (int)((int)(int.Parse(Data.Rows[i][0].ToString())) / 10) * 10;
-                            zhuansufen = (int)((int)(int.Parse(Data.Columns[j].ColumnName)) / 100) * 100;
+                            niaojufen = (int.Parse(Data.Rows[i][0].ToString()) / 10) * 10;
+                            zhuansufen = (int.Parse(Data.Columns[j].ColumnName) / 100) * 100;
 
                             // A cell with no matching score row gets the colour of score 0.
                             dengji = 0;
@@ -1135,14 +1126,14 @@ namespace IxlaZo.Class
                                     else
                                         dengji = 0;
                                 }
-                                // kehuInfo is set during the cell loops, so when the grid has no
+                                // fenshu is set during the cell loops, so when the grid has no
                                 // data cells the result stays 0 even if the score exists.
                                 if (dr[0].ToString() == niuju.ToString() && dr[2].ToString() == zhuansu.ToString())
                                 {
                                     if (dr[1].ToString().Trim() != "")
-                                        kehuInfo = int.Parse(dr[1].ToString().Trim());
+                                        fenshu = int.Parse(dr[1].ToString().Trim());
                                     else
-                                        kehuInfo = 0;
+                                        fenshu = 0;
                                 }
                             }
 
@@ -1154,17 +1145,17 @@ namespace IxlaZo.Class
                                 myBrush = new SolidBrush(Color.Aqua);
                             }
 
-                            g.FillRectangle(myBrush, LinePianyi + j * Width, LinePianyi + i * left, Width, left);
+                            g.FillRectangle(myBrush, LinePianyi + j * Width, LinePianyi + i * rowHeight, Width, rowHeight);
                         }
                     }
                     sf.Alignment = StringAlignment.Center;
                     for (int i = 0; i < Data.Rows.Count + 1; i++)
                     {
-                        g.DrawLine(Mypen, LinePianyi + Width, LinePianyi + left * i, LinePianyi +
-                            Width * Data.Columns.Count, LinePianyi + left * i);
+                        g.DrawLine(Mypen, LinePianyi + Width, LinePianyi + rowHeight * i, LinePianyi +
+                            Width * Data.Columns.Count, LinePianyi + rowHeight * i);
                     }
-                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi + left * (Data.Rows.Count), LinePianyi + Width * (Data.Columns.Count + 1),
-                        LinePianyi + left * (Data.Rows.Count));
+                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi + rowHeight * (Data.Rows.Count), LinePianyi + Width * (Data.Columns.Count + 1),
+                        LinePianyi + rowHeight * (Data.Rows.Count));
                     //绘制图形顶部名称
 
                     sf.Alignment = StringAlignment.Near;
@@ -1174,7 +1165,7 @@ namespace IxlaZo.Class
                         {
                             //绘制竖线
                             g.DrawLine(Mypen, LinePianyi + Width * i, LinePianyi, LinePianyi + Width * (i), LinePianyi +
-                                left * Data.Rows.Count);
+                                rowHeight * Data.Rows.Count);
 
                         }
                         if (i < Data.Columns.Count)//+1是因为 多了个 计数
@@ -1187,22 +1178,22 @@ namespace IxlaZo.Class
                                     if (ist % 100 == 0)
                                     {
                                         //横轴顶部名称
-                                        Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + left * Data.Rows.Count,
-                                            Width * 4, left * 2);
+                                        Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + rowHeight * Data.Rows.Count,
+                                            Width * 4, rowHeight * 2);
                                         g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
                                         //横轴底部名称
-                                        rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, left * 2);
+                                        rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, rowHeight * 2);
                                         g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
                                     }
                                 }
                                 else
                                 {
                                     //横轴顶部名称
-                                    Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + left * Data.Rows.Count,
-                                        Width * 4, left * 2);
+                                    Rectangle rectangle = new Rectangle(LinePianyi + Width * i, LinePianyi + rowHeight * Data.Rows.Count,
+                                        Width * 4, rowHeight * 2);
                                     g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
                                     //横轴底部名称
-                                    rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, left * 2);
+                                    rectangle = new Rectangle(LinePianyi + Width * i, 5, Width * 4, rowHeight * 2);
                                     g.DrawString(Data.Columns[i].ColumnName.Trim(), GPfont, FontBrush, rectangle, sf);
 
                                 }
@@ -1212,17 +1203,17 @@ namespace IxlaZo.Class
                         }
 
                     }
-                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi, LinePianyi + Width, LinePianyi + left * (Data.Rows.Count));
+                    g.DrawLine(Mypen3, LinePianyi + Width, LinePianyi, LinePianyi + Width, LinePianyi + rowHeight * (Data.Rows.Count));
                     //绘制左边底部文字
                     for (int i = 0; i < Data.Rows.Count - 1; i++)
                     {
-                        Rectangle rectangle = new Rectangle(LinePianyi - 10, LinePianyi + i * left, Width * 2, left * 2);
+                        Rectangle rectangle = new Rectangle(LinePianyi - 10, LinePianyi + i * rowHeight, Width * 2, rowHeight * 2);
                         g.DrawString(Data.Rows[i][0].ToString(), GPfont, FontBrush, rectangle, sf);
 
                     }
 
                     sf.Alignment = StringAlignment.Near;
-                    Rectangle recGp = new Rectangle(0, LinePianyi, LinePianyi, left * Data.Rows.Count);
+                    Rectangle recGp = new Rectangle(0, LinePianyi, LinePianyi, rowHeight * Data.Rows.Count);
                     g.DrawString(YTitle, Tfont, FontBrush, recGp, sf);
 
                     sf.Alignment = StringAlignment.Near;
@@ -1263,7 +1254,7 @@ namespace IxlaZo.Class
 
                             maxzhi2 = int.Parse(Data.Columns[Data.Columns.Count - 2].ToString());
 
-                            double decs = (left * (Data.Rows.Count - 1)) / double.Parse((maxzhi).ToString());
+                            double decs = (rowHeight * (Data.Rows.Count - 1)) / double.Parse((maxzhi).ToString());
                             double decs2 = (Width * (Data.Columns.Count - 4)) / double.Parse((maxzhi2 - 550).ToString());
 
 
@@ -1273,17 +1264,17 @@ namespace IxlaZo.Class
                             {
                                 if (Convert.ToInt16(wanyou.Columns[j].ColumnName) <= maxzhi2)
                                 {
-                                    double y1 = Convert.ToDouble(dr[j - 1]);
-                                    double y2 = Convert.ToDouble(dr[j]);
-                                    double ds = 0;
-                                    ds = (height) - y1 * decs - left - LinePianyi;
-                                    double ds2 = 0;
-                                    ds2 = (height) - y2 * decs - left - LinePianyi;
+                                    double ls_maxy1 = Convert.ToDouble(dr[j - 1]);
+                                    double ls_maxy2 = Convert.ToDouble(dr[j]);
+                                    double y1 = 0;
+                                    y1 = (height) - ls_maxy1 * decs - rowHeight - LinePianyi;
+                                    double y2 = 0;
+                                    y2 = (height) - ls_maxy2 * decs - rowHeight - LinePianyi;
 
-                                    double ds00 = Width * 2 + LinePianyi + decs2 * (Convert.ToDouble(wanyou.Columns[j - 1].ColumnName) - 550);
-                                    double ds01 = Width * 2 + LinePianyi + decs2 * (Convert.ToDouble(wanyou.Columns[j].ColumnName) - 550);
-                                    if (ds01 >= LinePianyi && ds00 >= LinePianyi)
-                                        g.DrawLine(Mypen2, (float)ds00, (float)ds, (float)ds01, (float)ds2);
+                                    double x1 = Width * 2 + LinePianyi + decs2 * (Convert.ToDouble(wanyou.Columns[j - 1].ColumnName) - 550);
+                                    double x2 = Width * 2 + LinePianyi + decs2 * (Convert.ToDouble(wanyou.Columns[j].ColumnName) - 550);
+                                    if (x2 >= LinePianyi && x1 >= LinePianyi)
+                                        g.DrawLine(Mypen2, (float)x1, (float)y1, (float)x2, (float)y2);
 
                                 }
                             }
@@ -1311,7 +1302,7 @@ namespace IxlaZo.Class
                         else
                         {
                             pb.Image = image2;
-                            return kehuInfo;
+                            return fenshu;
                         }
 
                         // Here there is no engine-type check besides the file choice, so MC07 also
@@ -1319,22 +1310,22 @@ namespace IxlaZo.Class
                         if (System.IO.File.Exists(tempfilename))
                         {
                             dt = Comm.GetSingleFromFile(tempfilename);
-                            int[] niu = { 186, 187, 188, 190, 195, 200, 210, 220, 240 };
+                            int[] youliangs = { 186, 187, 188, 190, 195, 200, 210, 220, 240 };
                             int yl = 0;
                             int maxzhi3 = int.Parse(Data.Columns[Data.Columns.Count - 2].ToString());
-                            double dec1 = (left * (Data.Rows.Count - 1)) / double.Parse((this.CanKaoNiuju).ToString());
+                            double dec1 = (rowHeight * (Data.Rows.Count - 1)) / double.Parse((this.CanKaoNiuju).ToString());
                             // The x-scale here uses the unrounded column width and starts one
                             // column left of DrawAllChart's contours.
                             double dec2 = (double)ColumnsWidth * (Data.Columns.Count - 3) / double.Parse((maxzhi3 - 550).ToString());
-                            Point currentPoint = new Point(0, 0);
+                            Point firstPoint = new Point(0, 0);
                             Point drawPoint = new Point();
                             double y11 = 0.00;
                             double y22 = 0.00;
                             double x11 = 0.00;
                             List<DataTable> dtList = new List<DataTable>();
-                            foreach (int niu1 in niu)
+                            foreach (int youliang in youliangs)
                             {
-                                currentPoint = new Point(0, 0);
+                                firstPoint = new Point(0, 0);
                                 DataTable dstemp = new DataTable();
                                 DataColumn dcs = new DataColumn("zhuansu");
                                 dstemp.Columns.Add(dcs);
@@ -1353,7 +1344,7 @@ namespace IxlaZo.Class
                                     {
                                         yl = (int)(Math.Round(double.Parse(dr_tx["youliang"].ToString()) / 10, 0) * 10);
                                     }
-                                    if (yl == niu1)
+                                    if (yl == youliang)
                                     {
                                         DataRow dr1 = dstemp.NewRow();
                                         dr1["niuju"] = dr_tx["niuju"];
@@ -1365,15 +1356,15 @@ namespace IxlaZo.Class
                                 DataView dv = dstemp.DefaultView;
                                 dv.Sort = "xh";
                                 DataTable tempdt = dv.ToTable();
-                                tempdt.TableName = niu1.ToString();
+                                tempdt.TableName = youliang.ToString();
                                 dtList.Add(tempdt);
                             }
                             foreach (DataTable tempdt in dtList)
                             {
-                                currentPoint = new Point(0, 0);
+                                firstPoint = new Point(0, 0);
                                 List<Point> pList = new List<Point>();
                                 y11 = Convert.ToDouble(tempdt.Rows[0]["niuju"].ToString()) + _canPianyi;
-                                y22 = (height) - y11 * dec1 - left - LinePianyi;
+                                y22 = (height) - y11 * dec1 - rowHeight - LinePianyi;
                                 x11 = Width + LinePianyi + dec2 * (Convert.ToDouble(tempdt.Rows[0]["zhuansu"].ToString()) - 550);
                                 drawPoint.X = (int)x11;
                                 drawPoint.Y = (int)y22;
@@ -1382,20 +1373,20 @@ namespace IxlaZo.Class
                                 foreach (DataRow dr_line in tempdt.Rows)
                                 {
                                     y11 = Convert.ToDouble(dr_line["niuju"].ToString()) + _canPianyi;
-                                    y22 = (height) - y11 * dec1 - left - LinePianyi;
+                                    y22 = (height) - y11 * dec1 - rowHeight - LinePianyi;
                                     x11 = Width + LinePianyi + dec2 * (Convert.ToDouble(dr_line["zhuansu"].ToString()) - 550);
                                     drawPoint.X = (int)x11;
                                     drawPoint.Y = (int)y22;
                                     pList.Add(drawPoint);
-                                    if (currentPoint.X == 0 && currentPoint.Y == 0)
+                                    if (firstPoint.X == 0 && firstPoint.Y == 0)
                                     {
-                                        currentPoint.X = drawPoint.X;
-                                        currentPoint.Y = drawPoint.Y;
+                                        firstPoint.X = drawPoint.X;
+                                        firstPoint.Y = drawPoint.Y;
                                     }
                                 }
                                 if (int.Parse(tempdt.TableName) <= 195)
                                 {
-                                    pList.Add(currentPoint);
+                                    pList.Add(firstPoint);
                                 }
                                 g.DrawCurve(Mypen2, pList.ToArray());
                             }
@@ -1408,7 +1399,7 @@ namespace IxlaZo.Class
                     Bitmap image = new Bitmap(20, 20);
                 }
 
-                return kehuInfo;
+                return fenshu;
             }
             catch
             {
