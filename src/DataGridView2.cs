@@ -35,11 +35,8 @@ namespace IXLAZO
             base.OnRowPostPaint(e);
             using (SolidBrush solidBrush = new SolidBrush(Color.Black))
             {
-                string s = e.RowIndex.ToString();
                 // RowIndex is zero-based, so the header shows it plus one: row 0 reads "1".
-                int num = Convert.ToInt32(s) + 1;
-                string s2 = num.ToString();
-                e.Graphics.DrawString(s2, e.InheritedRowStyle.Font, solidBrush, (float)(e.RowBounds.Location.X + 2), (float)(e.RowBounds.Location.Y + 5));
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, solidBrush, e.RowBounds.Location.X + 2, e.RowBounds.Location.Y + 5);
             }
         }
         private void 复制ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -23,50 +23,50 @@ namespace IxlaZo
                 int ls_zhuangsu = 0;
                 Decimal ls_jiaaoliang = 0;
                 int ls_zhidong = 0;
-                int ls_kaidong = 0;
-                int ls_dingsu = 0;
+                int ls_kdhx = 0;
+                int ls_daisu = 0;
                 int ls_gejia = 0;
                 int ls_gechesu = 0;
-                int ls_gejiasu = 0;
+                int ls_jjzs = 0;
                 int ls_tinji = 0;
                 int ls_xingsi = 0;
                 int ls_fdjyx = 0;
 
                 decimal count = this.dataGridView21.RowCount;
 
-                decimal TMP_高速 = 0;
+                decimal TMP_油耗 = 0;
                 decimal TMP_里程 = 0;
                 // This is a large start value so that the first positive reading becomes the
                 // minimum. If no positive reading arrives, it is not used.
                 decimal ls_dishu = 100000000;
 
-                decimal ls_dile = 0;
+                decimal ls_gaoshu = 0;
                 decimal ls_gaole = 0;
                 decimal ls_dilc = 100000000;
                 decimal zonghe = 0;
                 foreach (DataGridViewRow dr in dataGridView21.Rows)
                 {
-                    // The values -1 and 0 are skipped, so TMP_高速 keeps the last valid reading. A
+                    // The values -1 and 0 are skipped, so TMP_油耗 keeps the last valid reading. A
                     // missing sample therefore cannot pull the minimum down to zero.
                     if (dr.Cells["油耗"].Value.ToString() != "-1" && dr.Cells["油耗"].Value.ToString() != "0")
                     {
-                        TMP_高速 = Decimal.Parse(dr.Cells["油耗"].Value.ToString());
+                        TMP_油耗 = Decimal.Parse(dr.Cells["油耗"].Value.ToString());
                     }
                     if (dr.Cells["里程"].Value.ToString() != "-1" && dr.Cells["里程"].Value.ToString() != "0")
                     {
                         TMP_里程 = Decimal.Parse(dr.Cells["里程"].Value.ToString());
                     }
 
-                    if (ls_dile < TMP_高速)
+                    if (ls_gaoshu < TMP_油耗)
                     {
-                        ls_dile = TMP_高速;
+                        ls_gaoshu = TMP_油耗;
                     }
 
-                    if (TMP_高速 > 0)
+                    if (TMP_油耗 > 0)
                     {
-                        if (ls_dishu > TMP_高速)
+                        if (ls_dishu > TMP_油耗)
                         {
-                            ls_dishu = TMP_高速;
+                            ls_dishu = TMP_油耗;
                         }
                     }
 
@@ -112,17 +112,17 @@ namespace IxlaZo
                     int ls_newzhuansu = int.Parse(dr.Cells["转速"].Value.ToString());
                     ls_gechesu += ls_newchesu;
                     ls_gejia += ls_newzhuansu;
-                    // The state tests below use the rounded engine speed from 圆整转速, which line 90
+                    // The state tests below use the rounded engine speed from 圆整转速, which the code above
                     // set. The raw 转速 value is used only for the average and the engine-running
                     // count.
                     if (ls_newchesu == 0 && ls_zhuangsu == 550)
                     {
-                        ls_dingsu++;
+                        ls_daisu++;
                     }
 
                     if (ls_newchesu > 0 && (ls_zhuangsu >= 550 && ls_zhuangsu <= 600) && ls_jiaaoliang == 0)
                     {
-                        ls_kaidong++;
+                        ls_kdhx++;
                     }
 
                     if (ls_newchesu > 0 && ls_jiaaoliang == 0 && (ls_zhuangsu > 600 && ls_zhuangsu < 1050))
@@ -132,7 +132,7 @@ namespace IxlaZo
 
                     if (ls_newchesu > 0 && ((ls_zhuangsu >= 1050 && ls_zhuangsu <= 1450)))
                     {
-                        ls_gejiasu++;
+                        ls_jjzs++;
                     }
                     if (ls_zhuangsu == 0 && ls_newchesu == 0)
                     {
@@ -154,24 +154,24 @@ namespace IxlaZo
                 // The fuel column is treated as a running counter, so consumption is the highest
                 // reading minus the lowest positive one. For example, 1230.5 - 1200.5 = 30. With
                 // no positive reading it stays 0.
-                zonghe = ls_dile > 0 ? ls_dile - ls_dishu : 0;
+                zonghe = ls_gaoshu > 0 ? ls_gaoshu - ls_dishu : 0;
                 // Distance comes from the same max-minus-min on the 里程 counter.
                 ls_alllc = ls_gaole > 0 ? ls_gaole - ls_dilc : 0;
                 // count is decimal, so this division keeps fractions. For example, 250 matching
                 // rows out of 1000 give 25.0 percent.
-                kdhx = (double)(ls_kaidong * 100 / count);
+                kdhx = (double)(ls_kdhx * 100 / count);
                 ddhx = (double)(ls_zhidong * 100 / count);
-                jjzs = (double)(ls_gejiasu * 100 / count);
-                daisu = (double)(ls_dingsu * 100 / count);
+                jjzs = (double)(ls_jjzs * 100 / count);
+                daisu = (double)(ls_daisu * 100 / count);
                 tingji = (double)(ls_tinji * 100 / count);
 
                 // TimeSpan text looks like "00:00:25.5000000", and the first 8 characters keep
                 // hh:mm:ss. This relies on the total staying under one day, because longer spans
                 // start with a day part.
-                kdhx_sj = TimeSpan.FromSeconds(ls_kaidong * 0.1).ToString().Substring(0, 8);
+                kdhx_sj = TimeSpan.FromSeconds(ls_kdhx * 0.1).ToString().Substring(0, 8);
                 ddhx_sj = TimeSpan.FromSeconds(ls_zhidong * 0.1).ToString().Substring(0, 8);
-                jjzs_sj = TimeSpan.FromSeconds(ls_gejiasu * 0.1).ToString().Substring(0, 8);
-                daisu_sj = TimeSpan.FromSeconds(ls_dingsu * 0.1).ToString().Substring(0, 8);
+                jjzs_sj = TimeSpan.FromSeconds(ls_jjzs * 0.1).ToString().Substring(0, 8);
+                daisu_sj = TimeSpan.FromSeconds(ls_daisu * 0.1).ToString().Substring(0, 8);
                 tingji_sj = TimeSpan.FromSeconds(ls_tinji * 0.1).ToString().Substring(0, 8);
 
                 //其它
@@ -180,7 +180,7 @@ namespace IxlaZo
                 //平均转速
                 pjzhuansu = (ls_gejia / this.dataGridView21.RowCount).ToString();
                 //平均车速
-                pjchesu = ((decimal)ls_gechesu / count).ToString("0.00");
+                pjchesu = (ls_gechesu / count).ToString("0.00");
 
                 //总里程
                 zlc = ls_alllc.ToString();
@@ -231,16 +231,15 @@ namespace IxlaZo
                 ls_zhuangsuDT = new DataTable();
                 for (int i = 0; i < ls_Zhuansu.Count; i++)
                 {
-                    int k = ls_Zhuansu[i];
                     // The column names are the rpm values as text. They must equal the column
                     // names in ZhuanSu_ChesuCount, which are used to look them up.
-                    DataColumn dc = new DataColumn(k.ToString().Trim(), System.Type.GetType("System.Int32"));
+                    DataColumn dc = new DataColumn(ls_Zhuansu[i].ToString().Trim(), System.Type.GetType("System.Int32"));
                     ls_zhuangsuDT.Columns.Add(dc);
                 }
-                DataRow rowchesu = ls_zhuangsuDT.NewRow();
+                DataRow rowzhuansu = ls_zhuangsuDT.NewRow();
                 foreach (DataColumn dc in ls_zhuangsuDT.Columns)
                 {
-                    rowchesu[dc.ColumnName] = 0;
+                    rowzhuansu[dc.ColumnName] = 0;
                     foreach (DataRow dr in ZhuanSu_ChesuCount.Rows)
                     {
                         // An empty cell means no samples for that combination, so it adds nothing.
@@ -249,12 +248,12 @@ namespace IxlaZo
                             // This sums every row of the count table for this rpm column, which
                             // gives the total samples at that engine speed over all vehicle
                             // speeds.
-                            rowchesu[dc.ColumnName] = Convert.ToInt32(rowchesu[dc.ColumnName].ToString()) + Convert.ToInt32(dr[dc.ColumnName].ToString());
+                            rowzhuansu[dc.ColumnName] = Convert.ToInt32(rowzhuansu[dc.ColumnName].ToString()) + Convert.ToInt32(dr[dc.ColumnName].ToString());
                         }
                     }
                 }
 
-                ls_zhuangsuDT.Rows.Add(rowchesu);
+                ls_zhuangsuDT.Rows.Add(rowzhuansu);
 
                 //车速分布
                 ls_ChesuDt = new DataTable();
@@ -482,7 +481,7 @@ namespace IxlaZo
             // lasttime at the first timestamp means the first row can never mark a city entry.
             DateTime lasttime = DateTime.Parse(pro.OldData.Rows[0]["日期"].ToString());
             double lasthaiba = 0;
-            double lasthbcs = 100;
+            double hbcs = 100;
             foreach (DataRow dr in pro.OldData.Rows)
             {
                 time = DateTime.Parse(dr["日期"].ToString());
@@ -498,7 +497,7 @@ namespace IxlaZo
                 // The city curve sits at 0 and jumps to 200 only on the sample whose interval
                 // since the previous sample contains a city entry time. This draws a spike at each
                 // entry.
-                lasthbcs = 0;
+                hbcs = 0;
                 if (pro.CityHb != null)
                 {
                     foreach (DataRow dr2 in pro.CityHb.Rows)
@@ -507,12 +506,12 @@ namespace IxlaZo
                         // time does not mark.
                         if (time > DateTime.Parse(dr2["进入日期"].ToString()) && lasttime < DateTime.Parse(dr2["进入日期"].ToString()))
                         {
-                            lasthbcs = 200;
+                            hbcs = 200;
                             break;
                         }
                     }
                 }
-                list4.Add(x, lasthbcs);
+                list4.Add(x, hbcs);
                 lasttime = time;
                 lasthaiba = y1;
 
@@ -640,15 +639,15 @@ namespace IxlaZo
             {
                 allcount += int.Parse(pro.JiaSuDu[id].ToString());
             }
-            double A_1 = 0;
+            double baifenbi = 0;
             int i = 0;
             foreach (decimal id in ht)
             {
                 // Each slice is its share of all counts. For example, 30 of 200 gives 15.00
                 // percent.
-                A_1 = double.Parse(pro.JiaSuDu[id].ToString()) * 100 / allcount;
-                myPane.AddPieSlice(A_1, System.Drawing.Color.Green, System.Drawing.Color.White,
-                 45F, 0, "加速度" + id + "m/s²" + A_1.ToString("0.00") + "%");
+                baifenbi = double.Parse(pro.JiaSuDu[id].ToString()) * 100 / allcount;
+                myPane.AddPieSlice(baifenbi, System.Drawing.Color.Green, System.Drawing.Color.White,
+                 45F, 0, "加速度" + id + "m/s²" + baifenbi.ToString("0.00") + "%");
                 i++;
             }
             //设置坐标轴的网格

@@ -290,7 +290,7 @@ namespace IxlaZo
             for (i = 0; i < chesu.Count; i++)
             {
                 DataRow dr = ZhuanSu_ChesuCount.NewRow();
-                dr["车速"] = int.Parse(chesu[i].ToString());
+                dr["车速"] = chesu[i];
                 ZhuanSu_ChesuCount.Rows.Add(dr);
             }
             ZhuanSu_ChesuCount.Rows.Add(-1);
@@ -337,7 +337,7 @@ namespace IxlaZo
             for (i = 0; i < niuju.Count; i++)
             {
                 DataRow dr = niujuzhuansu.NewRow();
-                dr["扭矩"] = int.Parse(niuju[i].ToString());
+                dr["扭矩"] = niuju[i];
                 niujuzhuansu.Rows.Add(dr);
             }
             niujuzhuansu.Rows.Add(-1);
@@ -384,7 +384,7 @@ namespace IxlaZo
             for (i = 0; i < gonglv.Count; i++)
             {
                 DataRow dr = ls_dt.NewRow();
-                dr[Yzb] = int.Parse(gonglv[i].ToString());
+                dr[Yzb] = gonglv[i];
                 ls_dt.Rows.Add(dr);
             }
             ls_dt.Rows.Add(-1);
@@ -608,8 +608,7 @@ namespace IxlaZo
                     Directory.Delete(saveFloder, true);
                 }
                 Directory.CreateDirectory(saveFloder);
-                string[] ize = { ls_UNfileName, saveFloder };
-                Class.ZipClass.UnZip(ize);
+                Class.ZipClass.UnZip(new string[] { ls_UNfileName, saveFloder });
                 pro = (Project)Comm.UnSerializeHash(saveFloder + "Pro.dat");
                 string[] ls = { "" };
                 if (File.Exists(saveFloder + "tmpe.dat"))

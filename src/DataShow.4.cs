@@ -97,17 +97,17 @@ namespace IxlaZo
                             {
                                 if (dr[i].ToString() != "")
                                 {
-                                    int x = int.Parse(dr[i].ToString());
+                                    int cishu = int.Parse(dr[i].ToString());
                                     // Only cells with more than 100 samples count, so short
                                     // transients do not become gears.
-                                    if (x > 100)
+                                    if (cishu > 100)
                                     {
                                         // The ratio is the column's rpm divided by the row's
                                         // speed. For example, 1500 rpm at 50 km/h gives 30.
-                                        decimal dang = (Decimal)int.Parse(pro.Chesu_zhuansuData.Columns[i].ColumnName) / Convert.ToDecimal(dr[0].ToString());
+                                        decimal dang = int.Parse(pro.Chesu_zhuansuData.Columns[i].ColumnName) / Convert.ToDecimal(dr[0].ToString());
                                         if (!ht.Contains(dang))
                                         {
-                                            ht.Add(dang, x);
+                                            ht.Add(dang, cishu);
                                         }
                                     }
                                 }
@@ -115,8 +115,7 @@ namespace IxlaZo
                         }
                     }
                     {
-                        Comm2 shower = new Comm2();
-                        shower.JiSuanDangWei(ht, 2);
+                        new Comm2().JiSuanDangWei(ht, 2);
 
                         if (pro.Youmen_JiaSuDuData == null)
                         {
@@ -129,8 +128,7 @@ namespace IxlaZo
                             for (Decimal i = 0; i <= 100; i += 2)
                             {
                                 int ii = (Int32)i;
-                                DataColumn dr = new DataColumn(ii.ToString(), System.Type.GetType("System.Int32"));
-                                dt.Columns.Add(dr);
+                                dt.Columns.Add(new DataColumn(ii.ToString(), System.Type.GetType("System.Int32")));
                             }
                             dc = new DataColumn("合计", System.Type.GetType("System.Int32"));
                             dt.Columns.Add(dc);
@@ -155,15 +153,15 @@ namespace IxlaZo
                             pro.JiaSuDu = new Hashtable();
 
                             decimal oldTime = -1;
-                            decimal oldLiCheng = -1;
-                            decimal liCheng = 0;
-                            decimal jisuan_speed = 0;
-                            decimal JiSuan_speed_levl = 0;
+                            decimal oldChesu = -1;
+                            decimal chesu = 0;
+                            decimal jiasudu = 0;
+                            decimal jiasudu_level = 0;
                             if (pro.OldData.Rows.Count > 0)
                             {
                                 foreach (DataRow dr in pro.OldData.Rows)
                                 {
-                                    liCheng = decimal.Parse(dr["车速"].ToString());
+                                    chesu = decimal.Parse(dr["车速"].ToString());
                                     // The first row only sets the starting time and the second
                                     // sets the starting speed and time. Accelerations are
                                     // computed from the third row on.
@@ -171,10 +169,10 @@ namespace IxlaZo
                                     {
                                         oldTime = decimal.Parse(dr["时间"].ToString());
                                     }
-                                    else if (oldLiCheng == -1)
+                                    else if (oldChesu == -1)
                                     {
                                         // Dividing by 3.6 converts km/h to m/s.
-                                        oldLiCheng = liCheng / 3.6m;
+                                        oldChesu = chesu / 3.6m;
                                         oldTime = decimal.Parse(dr["时间"].ToString());
                                     }
                                     else
@@ -186,13 +184,13 @@ namespace IxlaZo
                                         {
                                             // For example, going from 36 to 43.2 km/h over 0.2 s
                                             // gives (12 − 10) / 0.2 = 10 m/s².
-                                            jisuan_speed = (liCheng / 3.6m - oldLiCheng) / tick;
-                                            dr["加速度"] = jisuan_speed;
+                                            jiasudu = (chesu / 3.6m - oldChesu) / tick;
+                                            dr["加速度"] = jiasudu;
                                             // Snaps the value to the nearest 0.2 bin. For example,
                                             // 0.47 / 0.2 = 2.35, which rounds to 2 and gives 0.4.
                                             // A value in the 0 bin adds nothing to the histogram.
-                                            JiSuan_speed_levl = Math.Round(jisuan_speed / 0.2m, 0) * 0.2m;
-                                            if (JiSuan_speed_levl != 0)
+                                            jiasudu_level = Math.Round(jiasudu / 0.2m, 0) * 0.2m;
+                                            if (jiasudu_level != 0)
                                             {
                                                 string xiang = dr["踏板"].ToString();
                                                 decimal taban = decimal.Parse(xiang);
@@ -208,7 +206,7 @@ namespace IxlaZo
                                                     // The bin row is found by comparing text, so the
                                                     // rounded value's string form has to equal the bin's
                                                     // string form.
-                                                    if (drJiaSu[0].ToString().Trim() == JiSuan_speed_levl.ToString())
+                                                    if (drJiaSu[0].ToString().Trim() == jiasudu_level.ToString())
                                                     {
                                                         if (drJiaSu[xiang].ToString() != "")
                                                         {
@@ -223,20 +221,20 @@ namespace IxlaZo
                                                 }
                                                 // Keeps a parallel count per acceleration bin, with
                                                 // no regard to pedal position.
-                                                if (!pro.JiaSuDu.ContainsKey(JiSuan_speed_levl))
+                                                if (!pro.JiaSuDu.ContainsKey(jiasudu_level))
                                                 {
-                                                    pro.JiaSuDu.Add(JiSuan_speed_levl, 1);
+                                                    pro.JiaSuDu.Add(jiasudu_level, 1);
                                                 }
                                                 else
                                                 {
-                                                    pro.JiaSuDu[JiSuan_speed_levl] = int.Parse(pro.JiaSuDu[JiSuan_speed_levl].ToString()) + 1;
+                                                    pro.JiaSuDu[jiasudu_level] = int.Parse(pro.JiaSuDu[jiasudu_level].ToString()) + 1;
                                                 }
                                             }
                                         }
                                         // The previous speed and time move forward only after a
                                         // real step, so each step is measured against the previous
                                         // row.
-                                        oldLiCheng = liCheng / 3.6m;
+                                        oldChesu = chesu / 3.6m;
                                         oldTime = decimal.Parse(dr["时间"].ToString());
                                     }
                                 }
@@ -427,17 +425,17 @@ namespace IxlaZo
                             xiaoshu = 750; dashu = 1500;
                         }
                         int GlideZhuanSu = 0;
-                        int JieZhuan = 0; int Count = 0;
+                        int niuju = 0; int Count = 0;
 
                         for (int j = 0; j < pro.Niuju_ZhuansuData.Rows.Count - 1; j++)
                         {
                             for (int i = 1; i < pro.Niuju_ZhuansuData.Columns.Count - 1; i++)
                             {
                                 GlideZhuanSu = int.Parse(pro.Niuju_ZhuansuData.Columns[i].ColumnName);
-                                JieZhuan = int.Parse(pro.Niuju_ZhuansuData.Rows[j][0].ToString());
+                                niuju = int.Parse(pro.Niuju_ZhuansuData.Rows[j][0].ToString());
                                 // Only rows of the torque-rpm table whose first-column value is
                                 // below 6 are counted.
-                                if (JieZhuan < 6)
+                                if (niuju < 6)
                                 {
                                     // && binds tighter than ||, so the band is (xiaoshu < rpm <
                                     // 1000) or rpm > dashu.
@@ -451,11 +449,10 @@ namespace IxlaZo
                                 }
                             }
                         }
-                        int ss = pro.OldData.Rows.Count;
                         // This is an integer percentage of all samples. For example, 3000 of 12000
                         // samples gives 25.
-                        ddhx = Count * 100 / ss;
-                        pro.ddhx = (double)ddhx;
+                        ddhx = Count * 100 / pro.OldData.Rows.Count;
+                        pro.ddhx = ddhx;
                         // At 0.2 s per sample, 3000 samples give 600 s, shown as 00:10:00.
                         tb_ddhx.Text = TimeSpan.FromSeconds((int)(Count * pro.PinLV)).ToString();
                         qita = 100 - ddhx - daisu - kdhx - jjzs - tingji;
@@ -503,10 +500,10 @@ namespace IxlaZo
                     }
                     if (shuju_zongshu != 0)
                     {
-                        decimal ssss= gonglv / shuju_zongshu;
+                        decimal pjgonglv= gonglv / shuju_zongshu;
                         // Shows the count-weighted average power in kW and in metric horsepower (1
                         // kW ≈ 1.35962 PS).
-                        tb_pjglv.Text = ssss.ToString("0.0") + "KW " + (ssss * 1.35962m).ToString("0.0") + "马力";
+                        tb_pjglv.Text = pjgonglv.ToString("0.0") + "KW " + (pjgonglv * 1.35962m).ToString("0.0") + "马力";
                         
                     }
 
@@ -515,7 +512,7 @@ namespace IxlaZo
 
                     pro.JiJiaSu = new DataTable();
                     pro.JiJiaSu = Comm.CreateJiJiaSuData(pro.JiJiaSu);
-                    bool ss2 = false;
+                    bool inJiJiaSu = false;
                     double tbs=0;
                     DataRow drs = pro.JiJiaSu.NewRow();
                     // Each run of pedal above 95% becomes one row. The run starts at its first
@@ -526,9 +523,9 @@ namespace IxlaZo
                         tbs = double.Parse(pro.OldData.Rows[i]["踏板"].ToString());
                         if (tbs > 95)
                         {
-                            if (!ss2)
+                            if (!inJiJiaSu)
                             {
-                                ss2 = true;
+                                inJiJiaSu = true;
                                 drs = pro.JiJiaSu.NewRow();
                                 drs["起始时间"] = pro.OldData.Rows[i]["日期"].ToString();
                                 drs["起始行"] = i;
@@ -536,7 +533,7 @@ namespace IxlaZo
                         }
                         else
                         {
-                            if (ss2)
+                            if (inJiJiaSu)
                             {
 
                                 // The duration is taken from the 日期 timestamps, not from the
@@ -546,7 +543,7 @@ namespace IxlaZo
                                 pro.JiJiaSu.Rows.Add(drs);
                                 
                             }
-                            ss2 = false;
+                            inJiJiaSu = false;
                         }
                     }
                     dataGridView22.DataSource = pro.JiJiaSu;

@@ -270,9 +270,8 @@ namespace IxlaZo
                         chartnew.ShowDangWei = false;
                         chartnew.DrawAllChart(this.pictureBox2, pro.ChesuShunShiYouHao);
 
-                        // gonglv holds a weighted fuel-use total here and not a power value. It is
-                        // reset for each column.
-                        decimal gonglv = 0;
+                        // youhao holds a weighted fuel-use total and is reset for each column.
+                        decimal youhao = 0;
                         if (pro.ZhuansuShunShiYouHao != null)
                         {
                                 Hashtable hs = new Hashtable();
@@ -281,7 +280,7 @@ namespace IxlaZo
                                 // out of the sum. Column 0 holds each row's weight.
                                 for (int i = 1; i < pro.ZhuansuShunShiYouHao.Columns.Count - 1; i++)
                                 {
-                                        gonglv = 0;
+                                        youhao = 0;
                                         for (int j = 1; j < pro.ZhuansuShunShiYouHao.Rows.Count - 1; j++)
                                         {
                                                 // Empty cells are skipped. A cell that is neither
@@ -291,14 +290,14 @@ namespace IxlaZo
                                                         // For each column, the sum is cell × row weight. For
                                                         // example, weights 10 and 20 with counts 3 and 2
                                                         // give 3×10 + 2×20 = 70.
-                                                        gonglv += int.Parse(pro.ZhuansuShunShiYouHao.Rows[j][i].ToString()) * int.Parse(pro.ZhuansuShunShiYouHao.Rows[j][0].ToString());
+                                                        youhao += int.Parse(pro.ZhuansuShunShiYouHao.Rows[j][i].ToString()) * int.Parse(pro.ZhuansuShunShiYouHao.Rows[j][0].ToString());
                                                 }
                                         }
                                         // The key is the column name parsed as an integer.
                                         // Hashtable.Add throws if two columns parse to the same
                                         // number, and int.Parse throws on a name that is not
                                         // numeric.
-                                        hs.Add(int.Parse(pro.ZhuansuShunShiYouHao.Columns[i].ColumnName), gonglv);
+                                        hs.Add(int.Parse(pro.ZhuansuShunShiYouHao.Columns[i].ColumnName), youhao);
                                 }
                                 Create_Comm_ZZT(zgc_zhuansuyhZZT, "转速-瞬时油耗", "转速", "瞬时油耗", hs, Color.Green);
                         }
@@ -308,15 +307,15 @@ namespace IxlaZo
                                 Hashtable hs = new Hashtable();
                                 for (int i = 1; i < pro.ChesuShunShiYouHao.Columns.Count - 1; i++)
                                 {
-                                        gonglv = 0;
+                                        youhao = 0;
                                         for (int j = 1; j < pro.ChesuShunShiYouHao.Rows.Count - 1; j++)
                                         {
                                                 if (pro.ChesuShunShiYouHao.Rows[j][i].ToString() != "")
                                                 {
-                                                        gonglv += int.Parse(pro.ChesuShunShiYouHao.Rows[j][i].ToString()) * int.Parse(pro.ChesuShunShiYouHao.Rows[j][0].ToString());
+                                                        youhao += int.Parse(pro.ChesuShunShiYouHao.Rows[j][i].ToString()) * int.Parse(pro.ChesuShunShiYouHao.Rows[j][0].ToString());
                                                 }
                                         }
-                                        hs.Add(int.Parse(pro.ChesuShunShiYouHao.Columns[i].ColumnName), gonglv);
+                                        hs.Add(int.Parse(pro.ChesuShunShiYouHao.Columns[i].ColumnName), youhao);
                                 }
                                 Create_Comm_ZZT(zgc_chesuyh_ZZT, "车速-瞬时油耗", "车速", "瞬时油耗", hs, Color.Red);
                         }

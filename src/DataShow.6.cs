@@ -24,8 +24,8 @@ namespace IxlaZo
         /// </summary>
         public void YuanZhengData()
         {
-            DataTable dt = new DataTable(), dt_ns = new DataTable(), dt_gl = new DataTable(), temp_ns = new DataTable(), temp_gl = new DataTable(), chesu_zhuansu_dwd = new DataTable();
-            DataTable dt_ndt = new DataTable(), temp_ns_ndt = new DataTable();
+            DataTable dt = new DataTable(), dt_ns = new DataTable(), dt_gl = new DataTable(), dt_nds = new DataTable(), dt_gl_nds = new DataTable(), chesu_zhuansu_dwd = new DataTable();
+            DataTable dt_ndt = new DataTable(), dt_ns_nds = new DataTable();
             DataTable tmp = new DataTable(), tmp_1 = new DataTable();
             DataColumn column;
             column = new DataColumn("车速", System.Type.GetType("System.Int32"));
@@ -147,12 +147,12 @@ namespace IxlaZo
             // The copies are made after the row labels are set and before any counting. That way
             // the coasting-excluded tables share the same bins and row order, and a row index
             // found in one table points to the same bin in its copy.
-            temp_ns = dt.Copy();
-            temp_ns_ndt = dt_ns.Copy();
-            temp_gl = dt_gl.Copy();
+            dt_nds = dt.Copy();
+            dt_ns_nds = dt_ns.Copy();
+            dt_gl_nds = dt_gl.Copy();
             // dt_ndt is copied from the speed table, so it has vehicle-speed rows. It counts
             // samples that have both nonzero speed and a positive pedal value.
-            dt_ndt = temp_ns.Copy();
+            dt_ndt = dt_nds.Copy();
 
             decimal cs = 0;
             int round_zhuansu = 0, round_chesu = 0, round_niuju = 0, round_gonglv = 0;
@@ -245,13 +245,13 @@ namespace IxlaZo
                 //转速车速无倒拖
                 if (cs > 0 && tmpIndex >= 0)
                 {
-                    if (temp_ns.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
+                    if (dt_nds.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                     {
-                        temp_ns.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = int.Parse(temp_ns.Rows[tmpIndex][round_zhuansu.ToString().Trim()].ToString()) + 1;
+                        dt_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = int.Parse(dt_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()].ToString()) + 1;
                     }
                     else
                     {
-                        temp_ns.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = 1;
+                        dt_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = 1;
                     }
 
                     //转速车速无倒拖无断油
@@ -292,13 +292,13 @@ namespace IxlaZo
                 //转速扭矩无倒拖
                 if (cs > 0 && tmpIndex >= 0)
                 {
-                    if (temp_ns_ndt.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
+                    if (dt_ns_nds.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                     {
-                        temp_ns_ndt.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = int.Parse(temp_ns_ndt.Rows[tmpIndex][round_zhuansu.ToString().Trim()].ToString()) + 1;
+                        dt_ns_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = int.Parse(dt_ns_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()].ToString()) + 1;
                     }
                     else
                     {
-                        temp_ns_ndt.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = 1;
+                        dt_ns_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = 1;
                     }
                 }
                 //转速功率
@@ -322,13 +322,13 @@ namespace IxlaZo
                 //转速功率无倒拖
                 if (cs > 0 && tmpIndex >= 0)
                 {
-                    if (temp_gl.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
+                    if (dt_gl_nds.Rows[tmpIndex][round_zhuansu.ToString()].ToString() != "")
                     {
-                        temp_gl.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = int.Parse(temp_gl.Rows[tmpIndex][round_zhuansu.ToString().Trim()].ToString()) + 1;
+                        dt_gl_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = int.Parse(dt_gl_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()].ToString()) + 1;
                     }
                     else
                     {
-                        temp_gl.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = 1;
+                        dt_gl_nds.Rows[tmpIndex][round_zhuansu.ToString().Trim()] = 1;
                     }
                 }
             }
@@ -336,9 +336,9 @@ namespace IxlaZo
             pro.Chesu_zhuansuData = dt;
             pro.Niuju_ZhuansuData = dt_ns;
             pro.gonglv_ZhuansuData = dt_gl;
-            pro.Chesu_zhuansuData_NDS = temp_ns;
-            pro.Niuju_ZhuansuData_NDS = temp_ns_ndt;
-            pro.gonglv_ZhuansuData_NDS = temp_gl;
+            pro.Chesu_zhuansuData_NDS = dt_nds;
+            pro.Niuju_ZhuansuData_NDS = dt_ns_nds;
+            pro.gonglv_ZhuansuData_NDS = dt_gl_nds;
             pro.Chesu_zhuansuData_NDS_NDT = dt_ndt;
             // All seven tables go into the project before the finish handler is invoked on the UI
             // thread. This method runs off that thread, which is why it uses Invoke.
@@ -492,12 +492,12 @@ namespace IxlaZo
         {
             if (tb_cjh.Text.Trim() == "")
             {
-                DialogResult dr = MessageBox.Show("请输入车架号再保存！", "CAN");
+                MessageBox.Show("请输入车架号再保存！", "CAN");
                 return;
             }
             if (tb_Cph.Text.Trim() == "")
             {
-                DialogResult dr = MessageBox.Show("请输入车牌号再保存！", "CAN");
+                MessageBox.Show("请输入车牌号再保存！", "CAN");
                 return;
             }
             if (MessageBox.Show("是否上传数据？", "CAN", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -579,20 +579,19 @@ namespace IxlaZo
                     System.IO.Directory.Delete(datpath, true);
                 }
                 System.IO.Directory.CreateDirectory(datpath);
-                string datTmpe = datpath + "tmpe.dat", Pro = datpath + "Pro.dat";
+                string datTmpe = datpath + "tmpe.dat", datPro = datpath + "Pro.dat";
                 if (pro.OldData.Rows.Count > 0)
                 {
                     excellpro.SaveAsExcel(pro.OldData, datTmpe);
                 }
                 else
                 {
-                    DataTable dt = (DataTable)this.dataGridView21.DataSource;
-                    excellpro.SaveAsExcel(dt, datTmpe);
+                    excellpro.SaveAsExcel((DataTable)this.dataGridView21.DataSource, datTmpe);
                 }
                 // The raw data is exported to its own file, then cleared before the project is
                 // serialized, so it is not stored twice in the archive.
                 pro.OldData = new DataTable();
-                Comm.SerializeHash(pro, Pro);
+                Comm.SerializeHash(pro, datPro);
                 string[] FilesName = System.IO.Directory.GetFiles(datpath);
                 ZipClass.ZipMultiFile(Path, FilesName, "CAN", "", ZipClass.CompressLevel.Level8);
                 string sourceFile = Path;
@@ -690,14 +689,13 @@ namespace IxlaZo
                 string isfgsql = "update t_fdb set isfg=1,oper='CANFX',opdate=getdate() where folder='" + SqlEscape(InsertFilder) + "' and ver=1";
                 fw.update_allinfo(isfgsql, Comm3.Suanfa(2357), 2357);
 
-                string fdj = "update t_File_CM set fdj='" + SqlEscape(pro.FDJ) + "',cjh='" + SqlEscape(pro.CJH) + "' where folder='" + SqlEscape(InsertFilder) + "'";
-                fw.update_allinfo(fdj, Comm3.Suanfa(2357), 2357);
+                string fdjsql = "update t_File_CM set fdj='" + SqlEscape(pro.FDJ) + "',cjh='" + SqlEscape(pro.CJH) + "' where folder='" + SqlEscape(InsertFilder) + "'";
+                fw.update_allinfo(fdjsql, Comm3.Suanfa(2357), 2357);
                 //更新整车配置
-                DataTable dt12 = fw3.get_all_infoPW10018("query_zhengche_Pz '" + SqlEscape(pro.CJH) + "'").Tables[0];
-                if (dt12.Rows.Count > 0)
+                DataTable dt_zcpz = fw3.get_all_infoPW10018("query_zhengche_Pz '" + SqlEscape(pro.CJH) + "'").Tables[0];
+                if (dt_zcpz.Rows.Count > 0)
                 {
-                    string data1 = dt12.Rows[0][0].ToString();
-                    fw.update_allinfo("update t_file_CM set peizhi='" + SqlEscape(data1) + "' where folder='" + SqlEscape(InsertFilder) + "'", Comm3.Suanfa(235), 235);
+                    fw.update_allinfo("update t_file_CM set peizhi='" + SqlEscape(dt_zcpz.Rows[0][0].ToString()) + "' where folder='" + SqlEscape(InsertFilder) + "'", Comm3.Suanfa(235), 235);
                 }
                 // The window now holds the project uploaded under the new folder.
                 Curr_FileID = InsertFilder;
@@ -720,7 +718,7 @@ namespace IxlaZo
                 tabControl2.Enabled = true;
                 tool_1.Enabled = true;
                 pop.Close();
-                DialogResult dr = MessageBox.Show(s, "CAN");
+                MessageBox.Show(s, "CAN");
                 return;
             }
             toolStripProgressBar1.Value = per;
@@ -737,7 +735,7 @@ namespace IxlaZo
                 tabControl2.Enabled = true;
                 tool_1.Enabled = true;
                 pop.Close();
-                DialogResult dr = MessageBox.Show("上传成功", "CAN");
+                MessageBox.Show("上传成功", "CAN");
             }
         }
 

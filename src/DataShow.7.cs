@@ -13,13 +13,13 @@ namespace IxlaZo
         /// weighted mean of Comm3.GetFenShu over the cells of rpm above 0, times 20.
         /// </summary>
         /// <param name="dt">扭矩转速表</param>
-        /// <param name="fdj">发动机型号，如MC11.44；flag为true时为评分表的发动机代号，如11</param>
-        /// <param name="flag">fdj是否已是评分表的发动机代号</param>
+        /// <param name="fdj">发动机型号，如MC11.44；fdjIsCode为true时为评分表的发动机代号，如11</param>
+        /// <param name="fdjIsCode">fdj是否已是评分表的发动机代号</param>
         /// <returns>得分；表中没有转速大于0的点时为0</returns>
-        private decimal TjPingFen_MC11(DataTable dt, string fdj, bool flag)
+        private decimal TjPingFen_MC11(DataTable dt, string fdj, bool fdjIsCode)
         {
             string code = fdj;
-            if (!flag)
+            if (!fdjIsCode)
             {
                 code = fdj.Contains("MC") ? fdj.Substring(2, 2) : fdj.Substring(1, 2);
             }

@@ -269,9 +269,9 @@ namespace IxlaZo
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                MessageBox.Show("错误"+e2.Message, "警示");
+                MessageBox.Show("错误"+ex.Message, "警示");
             }
         }
         #endregion
