@@ -44,8 +44,7 @@ namespace IxlaZo.Class
         {
             DataSet myDataSet = new DataSet();
             myDataSet.ReadXml(FileNames);
-            DataTable dt = myDataSet.Tables[0];
-            return dt;
+            return myDataSet.Tables[0];
         }
 
         /// <summary>
@@ -55,19 +54,19 @@ namespace IxlaZo.Class
         {
 
 
-            DataTable MenuDt = new DataTable();
-            MenuDt.TableName = "Userinfor";
+            DataTable UserDt = new DataTable();
+            UserDt.TableName = "Userinfor";
             //添加列结构
             DataColumn dc = new DataColumn("userid");
-            MenuDt.Columns.Add(dc);
+            UserDt.Columns.Add(dc);
             dc = new DataColumn("pw");
-            MenuDt.Columns.Add(dc);
+            UserDt.Columns.Add(dc);
             //添加行数据
-            DataRow row = MenuDt.NewRow();
+            DataRow row = UserDt.NewRow();
             row[0] = uis.Userid;
             row[1] = uis.Pw;
-            MenuDt.Rows.Add(row);//Add添加集合
-            MenuDt.WriteXml(ls_ser);
+            UserDt.Rows.Add(row);//Add添加集合
+            UserDt.WriteXml(ls_ser);
         }
         /// <summary>
         /// 取得总结
@@ -87,7 +86,7 @@ namespace IxlaZo.Class
             Comm.SetWebService(ser);
             DataTable FenShuDt = ser.get_all_infoPW10018("select nj,fenshu,zs from sbh_fs_new where fdj='" + FDJ.Replace("'", "''") + "'").Tables[0];
             string s = "";
-            int chesu = 0;
+            int zhuansu = 0;
             int ntnum = 0;
             int bs = 0;
             int cs = 0;
@@ -99,12 +98,12 @@ namespace IxlaZo.Class
                     if (pro.Niuju_ZhuansuData.Rows[i][j].ToString() != "")
                     {
                         ntnum = int.Parse(pro.Niuju_ZhuansuData.Rows[i][j].ToString());
-                        chesu = int.Parse(pro.Niuju_ZhuansuData.Columns[j].ColumnName);
+                        zhuansu = int.Parse(pro.Niuju_ZhuansuData.Columns[j].ColumnName);
                         bs = int.Parse(pro.Niuju_ZhuansuData.Rows[i][0].ToString());
                         if (int.Parse(pro.Niuju_ZhuansuData.Columns[j].ColumnName) > 0)
                         {
                             cs = cs + ntnum;
-                            tfs = tfs + (ntnum * Comm3.GetFenShu(FenShuDt, bs, chesu));
+                            tfs = tfs + (ntnum * Comm3.GetFenShu(FenShuDt, bs, zhuansu));
                         }
                     }
 
@@ -471,7 +470,6 @@ namespace IxlaZo.Class
         public static double GetZjChesu(double zs, string bsx, double lt, double qsb)
         {
             int dw = 0;
-            double ch_hours = 0;
             if (bsx == null)
             {
                 return 0;
@@ -505,8 +503,7 @@ namespace IxlaZo.Class
                     subi = double.Parse(dr["subi"].ToString());
                 }
             }
-            ch_hours = zs * 60 / subi / qsb * 2 * Math.PI * lt / 1000;
-            return ch_hours;
+            return zs * 60 / subi / qsb * 2 * Math.PI * lt / 1000;
         }
     }
 }

@@ -87,16 +87,14 @@ namespace IxlaZo.Class
         {
 
 
-            string FN2 = "";
             this.dt = dt;
-             FN2 = FN;           
 
           
                 FileStream objFileStream;
                 StreamWriter objStreamWriter;
                 string strLine = "";
 
-                objFileStream = new FileStream(FN2, FileMode.Create, FileAccess.Write);
+                objFileStream = new FileStream(FN, FileMode.Create, FileAccess.Write);
                 objStreamWriter = new StreamWriter(objFileStream, System.Text.Encoding.Default);
                 try
                 {

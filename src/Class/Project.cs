@@ -22,10 +22,7 @@ namespace IxlaZo.Class
         public DataTable VPData { get; set; }
         //加速度数据
         public Hashtable JiaSuDu { get; set; }
-		/// <summary>
-		/// Holds a test project's source tables and computed statistics; marked Serializable, so
-		/// every property type must be serializable too.
-		/// </summary>
+        //换挡次数
 		public Hashtable HuanDangCishu { get; set; }
 
         //分表数据技术哈希表列表
@@ -201,7 +198,7 @@ namespace IxlaZo.Class
         /// </summary>
         public string pjzhuansu { get; set; }
         /// <summary>
-        /// 平均油门
+        /// 平均油耗
         /// </summary>
         public string pjyh { get; set; }
         /// <summary>

@@ -110,10 +110,10 @@ namespace IxlaZo.Class
         }
 
 
-        public bool Exists(string jxsid)
+        public bool Exists(string id)
         {
             string result = "";
-            string safeId = (jxsid ?? "").Replace("'", "''");
+            string safeId = (id ?? "").Replace("'", "''");
             StringBuilder strSql = new StringBuilder();
             if (this.ISEOL)
             {

@@ -18,10 +18,8 @@ namespace IxlaZo.Class
                 throw new System.IO.FileNotFoundException("The specified file " + FileToZip + " could not be found. Zipping aborderd");
 
             FileStream StreamToZip = new FileStream(FileToZip, FileMode.Open, FileAccess.Read);
-            FileStream ZipFile = File.Create(ZipedFile);
-            ZipOutputStream ZipStream = new ZipOutputStream(ZipFile);
-            ZipEntry ZipEntry = new ZipEntry("ZippedFile");
-            ZipStream.PutNextEntry(ZipEntry);
+            ZipOutputStream ZipStream = new ZipOutputStream(File.Create(ZipedFile));
+            ZipStream.PutNextEntry(new ZipEntry("ZippedFile"));
             ZipStream.SetLevel(CompressionLevel);
             byte[] buffer = new byte[BlockSize];
             int sizeRead = StreamToZip.Read(buffer, 0, buffer.Length);
@@ -52,14 +50,12 @@ namespace IxlaZo.Class
                 throw new System.IO.FileNotFoundException("The specified file " + FileToZip + " could not be found. Zipping aborderd");
 
             FileStream StreamToZip = new FileStream(FileToZip, FileMode.Open, FileAccess.Read);
-            FileStream ZipFile = File.Create(ZipedFile);
-            ZipOutputStream ZipStream = new ZipOutputStream(ZipFile);
+            ZipOutputStream ZipStream = new ZipOutputStream(File.Create(ZipedFile));
             if (pw != null && pw.Trim().Length > 0)
             {
                 ZipStream.Password = pw;
             }
-            ZipEntry ZipEntry = new ZipEntry("ZippedFile");
-            ZipStream.PutNextEntry(ZipEntry);
+            ZipStream.PutNextEntry(new ZipEntry("ZippedFile"));
             ZipStream.SetLevel(CompressionLevel);
             byte[] buffer = new byte[BlockSize];
             int sizeRead = StreamToZip.Read(buffer, 0, buffer.Length);
@@ -131,7 +127,7 @@ namespace IxlaZo.Class
             }
         }
 
-        public static int ZipMultiFile(string destFolder, string[] srcFiles, string folderName, string password, CompressLevel level)
+        public static int ZipMultiFile(string zipFileName, string[] srcFiles, string folderName, string password, CompressLevel level)
         {
             int count = 0;
 
@@ -140,7 +136,7 @@ namespace IxlaZo.Class
             try
             {
                 Crc32 crc32 = new Crc32();
-                zos = new ZipOutputStream(File.Create(destFolder));
+                zos = new ZipOutputStream(File.Create(zipFileName));
                 zos.SetLevel(Convert.ToInt32(level));
 
                 if (password != null && password.Trim().Length > 0)
@@ -262,9 +258,9 @@ namespace IxlaZo.Class
             return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
-        public static byte[] UnZipXFile(string args, string Password,string Ls_FN)
+        public static byte[] UnZipXFile(string zipFileName, string Password,string Ls_FN)
         {
-            ZipInputStream zis = new ZipInputStream(File.OpenRead(args));
+            ZipInputStream zis = new ZipInputStream(File.OpenRead(zipFileName));
             byte[] b=new byte[1];
             try
             {
@@ -382,7 +378,7 @@ namespace IxlaZo.Class
                 cpuInfo = mo.Properties["ProcessorId"].Value.ToString();
             }
 
-            return cpuInfo.ToString();
+            return cpuInfo;
         }
 
 

@@ -12,7 +12,7 @@ namespace IxlaZo.Class
         #region 与API相关的声明
         [DllImport("kernel32")]   //返回0表示失败，非0为成功
         private static extern long WritePrivateProfileString(string section,string key,string val,string filePath);
-        [DllImport("kernel32")]   //返回取得字符串缓冲区的长度
+        [DllImport("kernel32")]   //返回读到的整数值
         private static extern int GetPrivateProfileInt(string section,string key,int val,string filePath);
         [DllImport("kernel32")]   //返回取得字符串缓冲区的长度
         private static extern int GetPrivateProfileString(string section,string key,string def,StringBuilder retVal,int size,string filePath);
