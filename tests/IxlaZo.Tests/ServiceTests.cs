@@ -11,7 +11,7 @@ using Xunit;
 namespace IxlaZo.Tests
 {
     /// <summary>
-    /// The web service jobs against the stand-in that run-tests.sh starts: users, ECU and gearbox
+    /// The web service calls against the stand-in that run-tests.sh starts: users, ECU and gearbox
     /// look-ups, the upload, the vehicle configuration and remark, and the trip's score.
     /// </summary>
     public class ServiceTests
@@ -110,11 +110,11 @@ namespace IxlaZo.Tests
             Service.ecuinfo qr = s.GetqrInfo(fdjh);
             Assert.Equal(new[] { fdjh, "E" + fdjh, "QR" + fdjh }, new[] { qr.fdjh, qr.ecuid, qr.qrinfo });
             Assert.Null(s.GetqrInfo(fdjh + "x"));
-            Service.GetqrInfoCompletedEventArgs qr2 = null;
-            s.GetqrInfoCompleted += (o, e) => qr2 = e;
+            Service.GetqrInfoCompletedEventArgs qrCompleted = null;
+            s.GetqrInfoCompleted += (o, e) => qrCompleted = e;
             s.GetqrInfoAsync(fdjh);
-            Assert.True(SpinWait.SpinUntil(() => qr2 != null, 30000));
-            Assert.Equal("QR" + fdjh, qr2.Result.qrinfo);
+            Assert.True(SpinWait.SpinUntil(() => qrCompleted != null, 30000));
+            Assert.Equal("QR" + fdjh, qrCompleted.Result.qrinfo);
 
             Service.getbxkinfoCompletedEventArgs got = null;
             s.getbxkinfoCompleted += (o, e) => got = e;

@@ -13,11 +13,11 @@ using ZedGraph;
 
 namespace IxlaZo.Tests
 {
-    /// <summary>The window's jobs on the saved trip: save, statistics, steps, colours, edits, tabs.</summary>
-    public class WindowJobTests
+    /// <summary>The window's actions on the saved trip: save, statistics, steps, colours, edits, tabs.</summary>
+    public class WindowActionTests
     {
         // the trip is saved before a test's window thread starts: that thread must not start another
-        public WindowJobTests() { Trip.Saved(); }
+        public WindowActionTests() { Trip.Saved(); }
 
         static T F<T>(object o, string name) { return Ui.Get<T>(o, name); }
 
