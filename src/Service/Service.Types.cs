@@ -294,8 +294,8 @@ namespace IxlaZo.Service {
         }
     }
     
-    // The handlers of the events declared in Service.cs, Service.2.cs and Service.3.cs. Only
-    // GetqrInfo and getbxkinfo have a typed result; the others carry AsyncCompletedEventArgs.
+    // The handlers of the events declared in Service.cs, Service.Events.cs and Service.Calls.cs.
+    // Only GetqrInfo and getbxkinfo have a typed result; the others carry AsyncCompletedEventArgs.
     public delegate void GetqrInfoCompletedEventHandler(object sender, GetqrInfoCompletedEventArgs e);
     
     public delegate void getbxkinfoCompletedEventHandler(object sender, getbxkinfoCompletedEventArgs e);
