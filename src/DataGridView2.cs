@@ -9,24 +9,24 @@ namespace IXLAZO
         public DataGridView2()
         {
             this.RowHeadersWidth = 48;
-            ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
-            toolStripMenuItem.Text = "复制(&C)";
-            toolStripMenuItem.Click += new EventHandler(this.复制ToolStripMenuItem_Click);
-            ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem();
-            toolStripMenuItem2.Text = "导出(&O)";
-            toolStripMenuItem2.Click += new EventHandler(this.导出ToolStripMenuItem_Click);
+            ToolStripMenuItem copyItem = new ToolStripMenuItem();
+            copyItem.Text = "复制(&C)";
+            copyItem.Click += new EventHandler(this.复制ToolStripMenuItem_Click);
+            ToolStripMenuItem exportItem = new ToolStripMenuItem();
+            exportItem.Text = "导出(&O)";
+            exportItem.Click += new EventHandler(this.导出ToolStripMenuItem_Click);
             // An existing menu is kept and the two items are appended to it.
             if (base.ContextMenuStrip == null)
             {
                 ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
-                contextMenuStrip.Items.Add(toolStripMenuItem);
-                contextMenuStrip.Items.Add(toolStripMenuItem2);
+                contextMenuStrip.Items.Add(copyItem);
+                contextMenuStrip.Items.Add(exportItem);
                 base.ContextMenuStrip = contextMenuStrip;
             }
             else
             {
-                base.ContextMenuStrip.Items.Add(toolStripMenuItem);
-                base.ContextMenuStrip.Items.Add(toolStripMenuItem2);
+                base.ContextMenuStrip.Items.Add(copyItem);
+                base.ContextMenuStrip.Items.Add(exportItem);
             }
         }
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)

@@ -135,7 +135,7 @@ namespace IxlaZo
                             List<decimal> lst = new List<decimal>();
                             // The acceleration bins run from -5 to 5 in steps of 0.2 m/s² with 0
                             // left out, which gives 50 rows.
-                            for (Decimal i = -5; i <= 5; i += new Decimal(2, 0, 0, false, 1))
+                            for (Decimal i = -5; i <= 5; i += 0.2m)
                             {
                                 if (i != 0)
                                 {

@@ -351,13 +351,13 @@ namespace IxlaZo
             // Each double-click handler edits one frequency table in a dialog using the current
             // chart colours. The table is written back and the charts redrawn only when the dialog
             // returns OK.
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.Chesu_zhuansuData;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.Chesu_zhuansuData;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.Chesu_zhuansuData = aa.Data;
+                pro.Chesu_zhuansuData = modify.Data;
                 DrawPG("");
             }
         }
@@ -369,13 +369,13 @@ namespace IxlaZo
         //转速车速无倒拖
         private void picturePanel2_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.Chesu_zhuansuData_NDS;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.Chesu_zhuansuData_NDS;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.Chesu_zhuansuData_NDS = aa.Data;
+                pro.Chesu_zhuansuData_NDS = modify.Data;
                 DrawPG("");
             }
         }
@@ -383,13 +383,13 @@ namespace IxlaZo
         //转速扭矩
         private void pictureBox2_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.Niuju_ZhuansuData;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.Niuju_ZhuansuData;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.Niuju_ZhuansuData = aa.Data;
+                pro.Niuju_ZhuansuData = modify.Data;
                 DrawPG("");
             }
         }
@@ -397,13 +397,13 @@ namespace IxlaZo
         //转速扭矩无倒拖
         private void picturePanel3_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.Niuju_ZhuansuData_NDS;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.Niuju_ZhuansuData_NDS;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.Niuju_ZhuansuData_NDS = aa.Data;
+                pro.Niuju_ZhuansuData_NDS = modify.Data;
                 DrawPG("");
             }
         }
@@ -411,13 +411,13 @@ namespace IxlaZo
         //转速功率
         private void pictureBox3_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.gonglv_ZhuansuData;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.gonglv_ZhuansuData;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.gonglv_ZhuansuData = aa.Data;
+                pro.gonglv_ZhuansuData = modify.Data;
                 DrawPG("");
             }
         }
@@ -425,13 +425,13 @@ namespace IxlaZo
         //转速功率无倒拖
         private void picturePanel4_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.gonglv_ZhuansuData_NDS;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.gonglv_ZhuansuData_NDS;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.gonglv_ZhuansuData_NDS = aa.Data;
+                pro.gonglv_ZhuansuData_NDS = modify.Data;
                 DrawPG("");
             }
         }
@@ -447,26 +447,26 @@ namespace IxlaZo
         //转速车速无倒拖无断油
         private void pictureBox4_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.Chesu_zhuansuData_NDS_NDT;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.Chesu_zhuansuData_NDS_NDT;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.Chesu_zhuansuData_NDS_NDT = aa.Data;
+                pro.Chesu_zhuansuData_NDS_NDT = modify.Data;
                 DrawPG("");
             }
         }
 
         private void pictureBox5_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.NiuJu_zhuansuData_NDS_NDT;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.NiuJu_zhuansuData_NDS_NDT;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.NiuJu_zhuansuData_NDS_NDT = aa.Data;
+                pro.NiuJu_zhuansuData_NDS_NDT = modify.Data;
                 DrawPG("");
             }
         }
@@ -782,13 +782,13 @@ namespace IxlaZo
         //档位扭矩
         private void pictureBox6_DoubleClick(object sender, EventArgs e)
         {
-            ModifyHzData aa = new ModifyHzData();
-            aa.Data = pro.Niuju_DangweiData;
-            aa.MColor = chartnew.MColor;
-            aa.MColorType = chartnew.MColorType;
-            if (aa.ShowDialog() == DialogResult.OK)
+            ModifyHzData modify = new ModifyHzData();
+            modify.Data = pro.Niuju_DangweiData;
+            modify.MColor = chartnew.MColor;
+            modify.MColorType = chartnew.MColorType;
+            if (modify.ShowDialog() == DialogResult.OK)
             {
-                pro.Niuju_DangweiData = aa.Data;
+                pro.Niuju_DangweiData = modify.Data;
                 DrawPG("");
             }
         }
@@ -808,48 +808,48 @@ namespace IxlaZo
         {
             // Image.Save without a format argument decides the encoding on its own, not from the
             // .jpg extension.
-            SaveFileDialog aa = new SaveFileDialog();
-            aa.Filter = "Jpg图片|*.jpg";
-            aa.FileName = "转速_车速_无倒拖";
-            if (aa.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "Jpg图片|*.jpg";
+            sfd.FileName = "转速_车速_无倒拖";
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                pb_zhuansu_chesu_wudaoto.Image.Save(aa.FileName);
+                pb_zhuansu_chesu_wudaoto.Image.Save(sfd.FileName);
             }
         }
 
         //保存图片_转速_扭矩_无倒拖
         private void toolStripMenuItem16_Click(object sender, EventArgs e)
         {
-            SaveFileDialog aa = new SaveFileDialog();
-            aa.Filter = "Jpg图片|*.jpg";
-            aa.FileName = "转速_扭矩_无倒拖";
-            if (aa.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "Jpg图片|*.jpg";
+            sfd.FileName = "转速_扭矩_无倒拖";
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                pb_zhuansu_niuju_wdt.Image.Save(aa.FileName);
+                pb_zhuansu_niuju_wdt.Image.Save(sfd.FileName);
             }
         }
 
         //保存图片_转速_功率_无倒拖
         private void toolStripMenuItem18_Click(object sender, EventArgs e)
         {
-            SaveFileDialog aa = new SaveFileDialog();
-            aa.Filter = "Jpg图片|*.jpg";
-            aa.FileName = "转速_功率_无倒拖";
-            if (aa.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "Jpg图片|*.jpg";
+            sfd.FileName = "转速_功率_无倒拖";
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                pb_zhuansu_gonglv_wds.Image.Save(aa.FileName);
+                pb_zhuansu_gonglv_wds.Image.Save(sfd.FileName);
             }
         }
 
         //保存图片_档位_扭矩
         private void toolStripMenuItem19_Click(object sender, EventArgs e)
         {
-            SaveFileDialog aa = new SaveFileDialog();
-            aa.Filter = "Jpg图片|*.jpg";
-            aa.FileName = "档位_扭矩";
-            if (aa.ShowDialog() == DialogResult.OK)
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "Jpg图片|*.jpg";
+            sfd.FileName = "档位_扭矩";
+            if (sfd.ShowDialog() == DialogResult.OK)
             {
-                pb_dangwei_niuju.Image.Save(aa.FileName);
+                pb_dangwei_niuju.Image.Save(sfd.FileName);
             }
         }
     }
